@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using EvteRo.Util;
+using EvteRo.Common.Util;
 using EvteRo.FlashCardNS;
 
 namespace EvteRo.Components

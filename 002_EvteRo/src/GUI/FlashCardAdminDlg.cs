@@ -9,6 +9,7 @@ namespace EvteRo.GUI
     using EvteRo.Dictionaries;
     using EvteRo.FlashCardNS;
     using EvteRo.Util;
+    using EvteRo.Common.Util;
 
     /// <summary>
     /// Dialog that edits all flash card stacks in memory and writes them through FlashCardManager

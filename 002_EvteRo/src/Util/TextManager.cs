@@ -4,7 +4,7 @@ using System.IO;
 using System.Collections;
 
 using EvteRo.Dictionaries;
-using EvteRo.Common.Util.Constants;
+using static EvteRo.Common.Util.Constants;
 
 namespace EvteRo.Util
 {
@@ -88,23 +88,23 @@ namespace EvteRo.Util
 
                 switch (currentLang)
                 {
-                    case TextLanguage.SWEDISH:
+                    case TextLanguage.SV:
 
                         stream = new StringReader(EvteRo.Properties.Resources.lang_sv);
                         break;
 
 
-                    case TextLanguage.FRENCH:
+                    case TextLanguage.FR:
                         stream = new StringReader(EvteRo.Properties.Resources.lang_fr);
                         break;
 
-                    case TextLanguage.GERMAN:
+                    case TextLanguage.DE:
                         stream = new StringReader(EvteRo.Properties.Resources.lang_de);
                         break;
-                    case TextLanguage.SPANISH:
+                    case TextLanguage.ES:
                         stream = new StringReader(EvteRo.Properties.Resources.lang_es);
                         break;
-                    case TextLanguage.ITALIAN:
+                    case TextLanguage.IT:
                         stream = new StringReader(EvteRo.Properties.Resources.lang_it);
                         break;
 
@@ -189,7 +189,7 @@ namespace EvteRo.Util
         }
         private String GetEnglishText(string inTextId)
         {
-            string ret = PrivateGetTextBeforeInit(inTextId, TextLanguage.ENGLISH);
+            string ret = PrivateGetTextBeforeInit(inTextId, TextLanguage.EN);
             return ret;
         }
         /// <summary>
@@ -209,7 +209,7 @@ namespace EvteRo.Util
                 //Hmm? didn't find the textid, perhaps the language isn't fully supported yet..
                 //fall back on English
 
-                str = PrivateGetTextBeforeInit(inTextId, TextLanguage.ENGLISH);
+                str = PrivateGetTextBeforeInit(inTextId, TextLanguage.EN);
             }
 
 
@@ -234,22 +234,22 @@ namespace EvteRo.Util
 
                 switch (inLang)
                 {
-                    case TextLanguage.SWEDISH:
+                    case TextLanguage.SV:
                         stream = new StringReader(Properties.Resources.lang_sv);
                         break;
 
-                    case TextLanguage.FRENCH:
+                    case TextLanguage.FR:
                         stream = new StringReader(Properties.Resources.lang_fr);
                         break;
 
-                    case TextLanguage.GERMAN:
+                    case TextLanguage.DE:
                         stream = new StringReader(Properties.Resources.lang_de);
                         break;
 
-                    case TextLanguage.SPANISH:
+                    case TextLanguage.ES:
                         stream = new StringReader(Properties.Resources.lang_es);
                         break;
-                    case TextLanguage.ITALIAN:
+                    case TextLanguage.IT:
                         stream = new StringReader(Properties.Resources.lang_it);
                         break;
 

@@ -40,7 +40,7 @@ namespace EvteRo.GUI.FlashCardLearn
 
         private void SetTexts()
         {
-            Util.TextManager tm = Util.TextManager.GetInstance();
+            EvteRo.Util.TextManager tm = EvteRo.Util.TextManager.GetInstance();
             this.Text = tm.GetText("TXT_LEARN_CAPTION");
             this.button_Done.Text = tm.GetText("TXT_BUTTON_DONE");
             this.labelFlashCardStack.Text = tm.GetText("TXT_LEARN_GAME_APP_LBL_STACK");
@@ -356,8 +356,8 @@ namespace EvteRo.GUI.FlashCardLearn
         {
             // The last played stack and reverse mode come from the app settings and override what
             // the constructor put on the checkbox.
-            String selStack = Util.AppSettings.GetAppSettings().FCSLastGame;
-            bool reverseMode = Util.AppSettings.GetAppSettings().FCSLastGameReverseMode;
+            String selStack = EvteRo.Util.AppSettings.GetAppSettings().FCSLastGame;
+            bool reverseMode = EvteRo.Util.AppSettings.GetAppSettings().FCSLastGameReverseMode;
             this.checkBox_Reverse.Checked = reverseMode;
        
             bool found = LoadStackCombobox(selStack);
@@ -465,7 +465,7 @@ namespace EvteRo.GUI.FlashCardLearn
 
         private void StartGame()
         {
-            Util.AppSettings appSettings = Util.AppSettings.GetAppSettings();
+            EvteRo.Util.AppSettings appSettings = EvteRo.Util.AppSettings.GetAppSettings();
             this.label_StackScore.Text = "0 %";
             this.progressBar_StackPercentage.Value = 0;
             if (currentStack != null)

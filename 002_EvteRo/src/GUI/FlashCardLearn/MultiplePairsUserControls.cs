@@ -51,7 +51,7 @@ namespace EvteRo.GUI.FlashCardLearn
 
         private void SetTexts()
         {
-            Util.TextManager textMgr = Util.TextManager.GetInstance();
+            EvteRo.Util.TextManager textMgr = EvteRo.Util.TextManager.GetInstance();
             this.groupBox_Back.Text = textMgr.GetText("TXT_LEARN_MULTIPAIRS_GB_BACK");
         }
 

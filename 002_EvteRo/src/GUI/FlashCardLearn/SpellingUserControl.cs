@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using EvteRo.FlashCardNS;
 using EvteRo.Util;
+using EvteRo.Common.Util;
 using EvteRo.Components;
 using EvteRo.Properties;
 

@@ -134,7 +134,7 @@ namespace EvteRo.GUI.InstallDictionaryWiz {
                         // Only ERROR and OK_USED stop the wizard. Any other status returned by the
                         // online check lets it continue.
                         QuanoRexWebComm.VoucherStatus vs = webComm.CheckVoucher(textBox_Voucher.Text);
-                        if (vs == QuanoRexWebComm.VoucherStatus.ERROR) {
+                        if (vs == QuanoRexWebComm.VoucherStatus.INVALID) {
                             allOk = false;
                             MessageBox.Show((IWin32Window)this, tMan.GetText("TXT_DICTINST_WIZ3_INVALID_VOUCHER"),
                                 tMan.GetText("TXT_DICTINST_WIZ3_WRONG_EMAIL_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using EvteRo.EvteRo_DAOs;
 using EvteRo.Components;
 using EvteRo.GUI.Util;
 using EvteRo.Util;

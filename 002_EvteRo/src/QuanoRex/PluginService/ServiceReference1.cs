@@ -22,6 +22,26 @@ namespace QuanoRex.PluginService {
         [System.Runtime.Serialization.EnumMemberAttribute()]
         HAS_CLIENT_CONNECTION = 4,
     }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="QuanoRexInputLanguage", Namespace="http://schemas.datacontract.org/2004/07/QuanoRex.PluginService")]
+    public class QuanoRexInputLanguage {
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int LCID { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Name { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="QuanoRexMessage", Namespace="http://schemas.datacontract.org/2004/07/QuanoRex.PluginService")]
+    public class QuanoRexMessage {
+
+        /// <summary>
+        /// The scanned text; empty or null when the scan failed.
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Text { get; set; }
+    }
 }
 
 
@@ -30,7 +50,7 @@ namespace QuanoRex.PluginService {
 public interface ICPenPluginService {
     
     [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ICPenPluginService/Connect", ReplyAction="http://tempuri.org/ICPenPluginService/ConnectResponse")]
-    bool Connect(out QuanoRex.PluginService.QuanoRexConnectionResult status, string clientName);
+    bool Connect(out QuanoRex.PluginService.QuanoRexConnectionStatus status, string clientName);
 
     [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ICPenPluginService/Disconnect", ReplyAction="http://tempuri.org/ICPenPluginService/DisconnectResponse")]
     void Disconnect(string clientName);
