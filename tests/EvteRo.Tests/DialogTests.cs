@@ -1,0 +1,164 @@
+using System;
+using System.IO;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using EvteRo.FlashCardNS;
+using EvteRo.GUI;
+using EvteRo.Util;
+using Xunit;
+
+namespace EvteRo.Tests
+{
+    public class DialogTests
+    {
+        /// <summary>
+        /// Shows dlg modally; each timer tick hands the topmost open form to the next step, and
+        /// once the steps are used up (or one failed) closes it, so a test never hangs.
+        /// </summary>
+        static void Run(Form dlg, params Action<Form>[] steps)
+        {
+            int next = 0;
+            ExceptionDispatchInfo error = null;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form top = Application.OpenForms[Application.OpenForms.Count - 1];
+                    if (next < steps.Length && error == null)
+                    {
+                        Action<Form> step = steps[next++];
+                        // Run after the tick: a step that opens a modal dialog blocks, and the
+                        // timer must keep going inside that dialog.
+                        top.BeginInvoke((Action)(() =>
+                        {
+                            try { step(top); }
+                            catch (Exception ex) { error = error ?? ExceptionDispatchInfo.Capture(ex); }
+                        }));
+                    }
+                    else
+                    {
+                        top.Close();
+                    }
+                };
+                timer.Start();
+                dlg.ShowDialog();
+            }
+            error?.Throw();
+        }
+
+        static void Click(Form f, string button)
+        {
+            ((Button)f.Controls.Find(button, true)[0]).PerformClick();
+        }
+
+        static void Type(Form f, string box, string text)
+        {
+            f.Controls.Find(box, true)[0].Text = text;
+        }
+
+        /// <summary>A refusal: the program's message box is on top; it is closed.</summary>
+        static void Refused(Form f)
+        {
+            Assert.Equal(TextManager.GetInstance().GetText("TXT_ERR_MSG_CAPTION"), f.Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void ScanRulesDlgAddsARuleAndRefusesAnEmptyTextToFind()
+        {
+            ScanRulesDlg dlg = new ScanRulesDlg();
+            Run(dlg,
+                f => Click(f, "button_AddRule"),
+                f => Click(f, "button_OK"),
+                Refused,
+                f => { Type(f, "textBox_Find", "0"); Type(f, "textBox_Replace", "o"); Click(f, "button_OK"); },
+                f => Click(f, "button_OK"));
+            Assert.Single(dlg.ruleListTranslation);
+            Assert.Equal("0", dlg.ruleListTranslation[0].inStr);
+            Assert.Equal("o", dlg.ruleListTranslation[0].outStr);
+        }
+        [Fact]
+        public void FlashCardAdminDlgCreatesAndRenamesAStackWithItsFile()
+        {
+            string name = "DialogTest" + Guid.NewGuid().ToString("N");
+            string dir = UserData.GetFlashCardStackDir();
+            FlashCardManager mngr = FlashCardManager.GetInstance();
+            try
+            {
+                Run(new FlashCardAdminDlg(),
+                    f => Click(f, "button_NewStack"),
+                    f => Click(f, "button_OK"),
+                    Refused,
+                    f => { Type(f, "textBox_Name", name); Click(f, "button_OK"); },
+                    f => Click(f, "button_NewStack"),
+                    f => { Type(f, "textBox_Name", name.ToUpper()); Click(f, "button_OK"); },
+                    Refused,
+                    f => Click(f, "button_Cancel"),
+                    f => Click(f, "button_Done"));
+                Assert.True(File.Exists(dir + name + ".fc1"));
+
+                FlashCardStack stack = mngr.GetAllFlashCardStacks().Find(s => s.Name == name);
+                Run(new FlashCardAdminDlg(stack),
+                    f => Click(f, "button_Properties"),
+                    f => { Type(f, "textBox_Name", name + "2"); Click(f, "button_OK"); },
+                    f => Click(f, "button_Done"));
+                Assert.Equal(name + "2", stack.Name);
+                Assert.False(File.Exists(dir + name + ".fc1"));
+                Assert.True(File.Exists(dir + name + "2.fc1"));
+            }
+            finally
+            {
+                mngr.GetAllFlashCardStacks().RemoveAll(s => s.Name.StartsWith(name));
+                File.Delete(dir + name + ".fc1");
+                File.Delete(dir + name + "2.fc1");
+            }
+        }
+
+        [Fact]
+        public void FlashCardPracticeAppShowsAPracticeFillingItsFormUntilDone()
+        {
+            FlashCardStack stack = new FlashCardStack { Name = "DialogTest", PracticeMode = true };
+            stack.AddFlashCard(new FlashCard { Front = "cat", Back = "katt", PracticeMode = true });
+            FlashCardManager.GetInstance().AddFlashCardStack(stack);
+            bool shown = false;
+            try
+            {
+                Run(new FlashCardPracticeApp(FlashCardPracticeApp.LearnMode.Spelling),
+                    f => { ((ComboBox)f.Controls.Find("comboBox_FlashCardStacks", true)[0]).SelectedItem = stack; Click(f, "button_PlayGame"); },
+                    f =>
+                    {
+                        Control practice = f.Controls.Find("SpellingUserControl", true)[0];
+                        Assert.Equal(practice.Parent.ClientSize, practice.Size);
+                        Assert.IsType<FlashCardLearnPracticeForm>(practice.FindForm());
+                        shown = true;
+                        Click(f, "button_Done");
+                    },
+                    f => { Assert.IsType<FlashCardPracticeApp>(f); Click(f, "button_Done"); });
+                Assert.True(shown);
+            }
+            finally
+            {
+                FlashCardManager.GetInstance().GetAllFlashCardStacks().Remove(stack);
+            }
+        }
+
+        [Fact]
+        public void DictionaryManagementDlg2ChangesTheUserName()
+        {
+            AppSettings settings = AppSettings.GetAppSettings();
+            string old = settings.UserName;
+            try
+            {
+                Run(new DictionaryManagementDlg2(),
+                    f => Click(f, "button_ChangeUser"),
+                    f => { Assert.Equal(old, f.Controls.Find("textBox_UserName", true)[0].Text); Type(f, "textBox_UserName", "New User"); Click(f, "button_OK"); },
+                    f => { Assert.Equal("New User", f.Controls.Find("textBox_UserName", true)[0].Text); Click(f, "button_Done"); });
+                Assert.Equal("New User", settings.UserName);
+            }
+            finally
+            {
+                settings.UserName = old;
+            }
+        }
+    }
+}
