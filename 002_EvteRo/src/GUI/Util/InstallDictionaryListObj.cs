@@ -23,6 +23,20 @@ namespace EvteRo.GUI.Util {
             p_installed = true;
         }
 
+        /// <summary>
+        /// The wrapped licence, or null for a download.
+        /// </summary>
+        public EvteRoInputLicense LicenseObj {
+            get { return p_licenseObj; }
+        }
+
+        /// <summary>
+        /// The wrapped download, or null for a licence.
+        /// </summary>
+        public DictionaryDownloadObject DownloadObj {
+            get { return p_downloadObj; }
+        }
+
         public override string ToString() {
             string res = "";
 
