@@ -101,6 +101,7 @@ namespace EvteRo.Tests
             mgr.SetActive(mgr.GetDictionary(loadOrder[0]));
             mgr.SetActive(mgr.GetDictionary(last));
 
+            mgr.SetDirectoriesOrder(loadOrder.AsEnumerable().Reverse().ToList());
             mgr.SetDirectoriesOrder(new List<EvteRoKey> { new EvteRoKey("no_such_dictionary"), last });
 
             Assert.Equal(new[] { last }.Concat(loadOrder.Take(loadOrder.Count - 1)), mgr.GetDictionariesOrder());

@@ -12,6 +12,8 @@ namespace EvteRo.Dictionaries
 		// In the current order; load order until SetDirectoriesOrder is called.
 		private List< EvteRoObj > p_dictionaries = new List< EvteRoObj >();
 		private List< EvteRoObj > p_active = new List< EvteRoObj >();
+		// In load order.
+		private List< EvteRoObj > p_loaded = new List< EvteRoObj >();
 
 		private EvteRoManager()
 		{
@@ -25,6 +27,7 @@ namespace EvteRo.Dictionaries
 			{
 				p_instance.p_dictionaries.Add( new EvteRoObj( dict ) );
 			}
+			p_instance.p_loaded = new List< EvteRoObj >( p_instance.p_dictionaries );
 			p_initialized = true;
 		}
 
@@ -32,6 +35,7 @@ namespace EvteRo.Dictionaries
 		{
 			p_instance.p_dictionaries.Clear();
 			p_instance.p_active.Clear();
+			p_instance.p_loaded.Clear();
 			p_initialized = false;
 		}
 
@@ -59,7 +63,7 @@ namespace EvteRo.Dictionaries
 			return p_dictionaries.ConvertAll( d => d.GetKey() );
 		}
 
-		// The listed keys first, in that order; the rest after them in their current order.
+		// The listed keys first, in that order; the rest after them in load order.
 		public void SetDirectoriesOrder( IList< EvteRoKey > inOrder )
 		{
 			List< EvteRoObj > ordered = new List< EvteRoObj >();
@@ -71,7 +75,7 @@ namespace EvteRo.Dictionaries
 					ordered.Add( obj );
 				}
 			}
-			ordered.AddRange( p_dictionaries.FindAll( d => ! ordered.Contains( d ) ) );
+			ordered.AddRange( p_loaded.FindAll( d => ! ordered.Contains( d ) ) );
 			p_dictionaries = ordered;
 		}
 
