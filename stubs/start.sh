@@ -16,4 +16,19 @@ for f in "$plugin"/StubDictionaryLib2.dll "$plugin"/*.wordlist "$plugin"/*.png; 
     cmp -s "$f" "$dictionaries/$(basename "$f")" || { rm -f "$dictionaries/$(basename "$f")"; cp "$f" "$dictionaries/"; }
 done
 
-exec mono "$exe" "$@"
+# The update server stand-in on 127.0.0.1 (port: UPDATE_SERVER_PORT, default 8731) while the
+# program runs; the address it prints goes into the settings file's URLBase.
+log=$(mktemp)
+mono stubs/UpdateServer/bin/Debug/net48/UpdateServer.exe Port="${UPDATE_SERVER_PORT:-8731}" > "$log" 2>&1 &
+server=$!
+trap 'kill $server 2>/dev/null; rm -f "$log"' EXIT
+for i in $(seq 50); do [ -s "$log" ] && break; sleep 0.2; done
+url=$(head -1 "$log")
+case "$url" in http://127.0.0.1:*) ;; *) echo "update server stand-in did not start: $url" >&2; exit 1;; esac
+ini="${XDG_CONFIG_HOME:-$HOME/.config}/Example Scanning Co/EvteRo/welvafen.ini"
+mkdir -p "$(dirname "$ini")"
+touch "$ini"
+sed -i '/^urlbase=/Id' "$ini"
+echo "URLBase=$url" >> "$ini"
+
+mono "$exe" "$@"
