@@ -83,18 +83,20 @@ namespace EvteRo.Tests
             MainForm.ReloadDynDictionaryLibs(null);
             EvteRoObj french = EvteRoManager.GetInstance().GetDictionary(new EvteRoKey("stub_en_fr"));
             Assert.Contains("chat", Assert.Single(french.TranslateWord("cat", Constants.TextLanguage.EN)).ToString());
+            File.Delete(package);
+            MainForm.ReloadDynDictionaryLibs(null);
         }
 
         [Fact]
         public void VoucherRegistrationTakesTheDetailsAndGetsNoLicence()
         {
             InstallDictionaryWizDataModel model = new InstallDictionaryWizDataModel();
-            model.DownloadObj = new QuanoRexWebComm(null).GetAvailableDictionaryPackages()[0];
+            model.ListOfAvailableDictionaryLicenses = new QuanoRexWebComm(null).GetAvailableDictionaryPackages();
+            model.DownloadObj = model.ListOfAvailableDictionaryLicenses[0];
             model.Email = "a@b.example";
             Assert.Equal(1, Drive(new WizView4(model), f => Fill(f, "textBox_Name", "Ann") && Fill(f, "textBox_City", "Lund") && Click(f, "button_Next")));
             Assert.Equal(new[] { "Ann", "Lund" }, new[] { model.Name, model.City });
 
-            model.ListOfAvailableDictionaryLicenses = new QuanoRexWebComm(null).GetAvailableDictionaryPackages();
             Assert.Equal(3, Drive(new WizView6(model), f => Click(f, "button_Next"), f => Answer(f), f => Click(f, "button_Cancel")));
             Assert.Equal(new[] { TextManager.GetInstance().GetText("TXT_DICTINST_WIZ6_NO_LICENSEKEY") }, messages);
         }
