@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
+using EvteRo.Dictionaries;
 using EvteRo.FlashCardNS;
 using EvteRo.GUI;
 using EvteRo.Util;
@@ -77,6 +78,7 @@ namespace EvteRo.Tests
             Assert.Equal("0", dlg.ruleListTranslation[0].inStr);
             Assert.Equal("o", dlg.ruleListTranslation[0].outStr);
         }
+
         [Fact]
         public void FlashCardAdminDlgCreatesAndRenamesAStackWithItsFile()
         {
@@ -140,6 +142,29 @@ namespace EvteRo.Tests
             {
                 FlashCardManager.GetInstance().GetAllFlashCardStacks().Remove(stack);
             }
+        }
+
+        [Fact]
+        public void DictionaryManagementDlg2ShowsTheEulaAndKeepsAKeyTheLicenceLibraryRefuses()
+        {
+            StubDictionaries.Install();
+            Run(new DictionaryManagementDlg2(),
+                f =>
+                {
+                    foreach (DataGridViewRow row in ((DataGridView)f.Controls.Find("dataGridView_Dictionaries", true)[0]).Rows)
+                        row.Selected = ((EvteRoInputLicense)row.Cells["InputLicenseObj"].Value).LicenseId == "STUB_LIC_EN_DE";
+                    Click(f, "button_License");
+                },
+                f => { Type(f, "textBox_UserName", "Tester"); Type(f, "textBox_LicenseKey", ""); Click(f, "button_OK"); },
+                Refused,
+                f => { Type(f, "textBox_LicenseKey", "12345"); Click(f, "button_OK"); },
+                f => Click(f, "button_Decinle"),
+                f => { Assert.IsType<DictionaryManagementEnterLicensKeyDlg2>(f); Click(f, "button_OK"); },
+                f => { Assert.IsType<DictionaryEULADlg>(f); Click(f, "button_Accept"); },
+                Refused,
+                f => Click(f, "button_Cancel"),
+                f => Click(f, "button_Done"));
+            Assert.Equal(EvteRoInputLicense.LicenseTypeEnum.None, EvteRoLicenseManager2.GetInstance().GetLicenseType(StubDictionaries.EnglishGerman));
         }
 
         [Fact]
