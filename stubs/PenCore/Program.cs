@@ -17,14 +17,17 @@ namespace PenCore
         private ICPenPluginServiceCallback client;
         private string clientSession;
         private QuanoRexClient profile;
+        // The client's KeepAlive calls (every few seconds) keep its place.
+        private static readonly TimeSpan ClientTimeout = TimeSpan.FromSeconds(10);
+        private DateTime lastHeard;
         internal bool PenConnected = bool.Parse(ConfigurationManager.AppSettings["PenConnected"]);
 
         public bool Connect(out QuanoRexConnectionStatus status, string clientName)
         {
             lock (sync)
             {
-                // A client that no longer answers a ping has gone without Disconnect: its place is free.
-                if (client != null && !Send(c => c.PingFromServer()))
+                // A client not heard from for a while has gone without Disconnect: its place is free.
+                if (client != null && DateTime.Now - lastHeard > ClientTimeout)
                 {
                     client = null;
                 }
@@ -36,6 +39,7 @@ namespace PenCore
                 }
                 client = OperationContext.Current.GetCallbackChannel<ICPenPluginServiceCallback>();
                 clientSession = OperationContext.Current.SessionId;
+                lastHeard = DateTime.Now;
                 Console.WriteLine("Connect: " + clientName);
                 status = QuanoRexConnectionStatus.CONNECTION_OK;
                 return true;
@@ -61,6 +65,10 @@ namespace PenCore
 
         public bool KeepAlive()
         {
+            if (OperationContext.Current.SessionId == clientSession)
+            {
+                lastHeard = DateTime.Now;
+            }
             return true;
         }
 
