@@ -374,6 +374,13 @@ namespace EvteRo.Util {
 				} catch (Exception e) {
 					this.Log(e.Message);
 				}
+
+				try {
+					var = "ScanRules=" + ScanRules.GetInstance().GetScanRulesAsString();
+					writer.WriteLine(var);
+				} catch (Exception e) {
+					this.Log(e.Message);
+				}
 			} catch (Exception e) {
 				this.Log("Cannot write settings file: " + e);
 			} finally {
@@ -527,6 +534,9 @@ namespace EvteRo.Util {
                 case "maxnooftranslations":
                     this.SetMaxNoOfTranslations(value);
                     break;
+				case "scanrules":
+					ScanRules.GetInstance().SetScanRules(value);
+					break;
 				default:
 					break;
 			}
@@ -856,7 +866,12 @@ namespace EvteRo.Util {
 		public bool UnregisterHotKey() {
 			// The flag is cleared even when the call fails.
 			p_hotkeyregistered = false;
-			bool ret = User32.UnregisterHotKey(p_hWnd, p_id);
+			bool ret = false;
+			try {
+				ret = User32.UnregisterHotKey(p_hWnd, p_id);
+			} catch (Exception) {
+				// No hot key where the Windows call does not exist (Mono).
+			}
 			return ret;
 		}
 

@@ -55,7 +55,7 @@ namespace EvteRo.Util
             return instance;
         }
 
-        private IList<ScanRule> ruleListTranslation = new List<ScanRule>();
+        internal IList<ScanRule> ruleListTranslation = new List<ScanRule>();
 
         /// <summary>
         /// Parses "in=out$in=out..." with {DOLLAR} and {EQUAL} standing for literal '$' and '='.

@@ -17,7 +17,7 @@ namespace EvteRo.Util
                 Trace.WriteLine(e.Exception.ToString(), "ThreadExceptionHandler");
                 Trace.Flush();
             }
-            MessageBox.Show(e.Exception.Message, TextManager.GetTextBeforeInit("TXT_ERR_MSG_CAPTION"),
+            MessageBox.Show(e.Exception.Message, TextManager.GetInstance().GetText("TXT_ERR_MSG_CAPTION"),
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
