@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -248,6 +249,83 @@ namespace EvteRo.Tests
             AppSettings.GetAppSettings().UserName = "closing " + Guid.NewGuid();
             mf.Close();
             Assert.Contains("UserName=" + AppSettings.GetAppSettings().UserName, File.ReadAllLines(UserData.GetUserIniFilePath()));
+        }
+    }
+    // Program's own start jobs before the main window.
+    public class ProgramStartTests
+    {
+        [Fact]
+        public void Version1SettingsLicencesAndFlashCardsMoveToVersion2()
+        {
+            string ini = UserData.GetUserIniFilePath(), licences = UserData.GetLicenseFilePath2(), flash = UserData.GetFlashCardStackDir();
+            string v1 = Path.Combine(UserData.GetUserDataPath(null).Replace("Example Scanning Co", "Evmetix AB"), "1.0.1.1");
+            string aside = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            // The current files are put aside (Directory.Move moves files too): a machine with version 1 only.
+            Directory.CreateDirectory(aside);
+            string[] current = { ini, licences, flash.TrimEnd(Path.DirectorySeparatorChar) };
+            foreach (string path in current.Where(p => File.Exists(p) || Directory.Exists(p)))
+            {
+                Directory.Move(path, Path.Combine(aside, Path.GetFileName(path)));
+            }
+            try
+            {
+                Directory.CreateDirectory(Path.Combine(v1, "FlashCardStacks"));
+                File.WriteAllText(Path.Combine(v1, "welvafen.ini"), "UserName=v1");
+                File.WriteAllText(Path.Combine(v1, "licenses.dat"), "v1 licences");
+                File.WriteAllText(Path.Combine(v1, "FlashCardStacks", "v1.fc1"), "v1 cards");
+                Assert.True((bool)typeof(Program).GetMethod("CheckUpdateFromV1ToV2", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+                Assert.Equal("UserName=v1", File.ReadAllText(ini));
+                Assert.Equal("v1 licences", File.ReadAllText(licences));
+                Assert.Equal("v1 cards", File.ReadAllText(flash + "v1.fc1"));
+                Assert.Equal(new[] { "FlashCardStacks" }, Directory.GetFileSystemEntries(v1).Select(Path.GetFileName));
+            }
+            finally
+            {
+                Directory.Delete(v1, true);
+                foreach (string path in current)
+                {
+                    if (File.Exists(path)) File.Delete(path);
+                    if (Directory.Exists(path)) Directory.Delete(path, true);
+                    string kept = Path.Combine(aside, Path.GetFileName(path));
+                    if (File.Exists(kept) || Directory.Exists(kept)) Directory.Move(kept, path);
+                }
+                Directory.Delete(aside, true);
+            }
+        }
+
+        [Fact]
+        public void RunningQuanoRex20StopsTheStartWithItsMessage()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            File.Copy("/bin/sleep", Path.Combine(dir, "QuanoRex20"));
+            Process quanoRex20 = Process.Start(Path.Combine(dir, "QuanoRex20"), "60");
+            // Mono's call trace shows the message box that the start stops at, with its text.
+            ProcessStartInfo start = new ProcessStartInfo("mono", "--trace=M:System.Windows.Forms.MessageBox:Show \"" + typeof(Program).Assembly.Location + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            };
+            start.EnvironmentVariables["XDG_CONFIG_HOME"] = dir;
+            Process evteRo = Process.Start(start);
+            try
+            {
+                System.Threading.Tasks.Task<string> line = System.Threading.Tasks.Task.Run(() =>
+                {
+                    string l;
+                    while ((l = evteRo.StandardOutput.ReadLine()) != null && !l.Contains("ENTER: System.Windows.Forms.MessageBox:Show")) { }
+                    return l;
+                });
+                Assert.True(line.Wait(30000));
+                Assert.Contains(TextManager.GetTextBeforeInit("TXT_ERR_MSG_QUANOREX20_ALREADY_IN_USE"), line.Result);
+                Assert.False(evteRo.HasExited);
+            }
+            finally
+            {
+                evteRo.Kill();
+                quanoRex20.Kill();
+                Directory.Delete(dir, true);
+            }
         }
     }
 }
