@@ -5,12 +5,15 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using EvteRo.Common.Exceptions;
 using EvteRo.Common.Util;
 using EvteRo.Components;
 using EvteRo.Dictionaries;
+using EvteRo.FlashCardNS;
 using EvteRo.GUI;
+using EvteRo.GUI.FlashCardLearn;
 using EvteRo.QuanoRex;
 using EvteRo.Util;
 using Xunit;
@@ -69,11 +72,15 @@ namespace EvteRo.Tests
             return mgr.GetDictionary(inKey).GetName();
         }
 
+        private static ExceptionDispatchInfo failure;
+
         // Clicks a menu entry; inDialog then runs on the dialog it opens (and must close it).
         internal static void Menu(Form inForm, string inItem, Action<Form> inDialog)
         {
+            failure = null;
             OnDialog(inDialog);
             MenuItems(inForm.MainMenuStrip.Items).First(i => i.Name == inItem).PerformClick();
+            failure?.Throw();
         }
 
         private static IEnumerable<ToolStripItem> MenuItems(ToolStripItemCollection inItems)
@@ -91,7 +98,16 @@ namespace EvteRo.Tests
                 if (dlg != null)
                 {
                     timer.Dispose();
-                    inDialog(dlg);
+                    try
+                    {
+                        inDialog(dlg);
+                    }
+                    catch (Exception ex)
+                    {
+                        // Kept for the test, which goes on once the dialog is closed.
+                        failure = failure ?? ExceptionDispatchInfo.Capture(ex);
+                        dlg.Close();
+                    }
                 }
             };
             timer.Start();
@@ -244,6 +260,127 @@ namespace EvteRo.Tests
         }
 
         [Fact]
+        public void LicenceClearedInTheLicenceDialogIsSaved()
+        {
+            File.Delete(UserData.GetLicenseFilePath2());
+            Menu(mf, "toolStripMenuItem_DictionaryManagement", dlg =>
+            {
+                DataGridViewRow row = Find<DataGridView>(dlg, "dataGridView_Dictionaries").Rows.Cast<DataGridViewRow>()
+                    .First(r => ((EvteRoInputLicense)r.Cells["InputLicenseObj"].Value).LicenseId == "STUB_LIC_EN_DE");
+                row.Selected = true;
+                Find<Button>(dlg, "button_ClearLicense").PerformClick();
+                Assert.Equal(TextManager.GetInstance().GetText("TXT_LICENSE_NONE"), row.Cells["License"].Value);
+                Find<Button>(dlg, "button_Done").PerformClick();
+            });
+            Assert.True(File.Exists(UserData.GetLicenseFilePath2()));
+            Assert.Equal(EvteRoInputLicense.LicenseTypeEnum.None, EvteRoLicenseManager2.GetInstance().GetLicenseType(StubDictionaries.EnglishGerman));
+        }
+
+        [Fact]
+        public void FlashCardMadeInTheAdminDialogIsReadBackFromItsFile()
+        {
+            string name = "MainFormTest" + Guid.NewGuid().ToString("N");
+            FlashCardManager cards = FlashCardManager.GetInstance();
+            try
+            {
+                Menu(mf, "toolStripMenuItem_FlashCardAdmin", dlg =>
+                {
+                    OnDialog(stackDlg =>
+                    {
+                        Find<Control>(stackDlg, "textBox_Name").Text = name;
+                        Find<Button>(stackDlg, "button_OK").PerformClick();
+                    });
+                    Find<Button>(dlg, "button_NewStack").PerformClick();
+                    Find<Button>(dlg, "button_NewFlashCard").PerformClick();
+                    Find<Control>(dlg, "textBox_Front").Text = "cat";
+                    Find<Control>(dlg, "textBox_Back").Text = "katt";
+                    Find<Button>(dlg, "button_Save").PerformClick();
+                    Find<Button>(dlg, "button_Done").PerformClick();
+                });
+                cards.ClearFlashCardStacks();
+                cards.LoadAllAvailbleFlashCardStacks();
+                FlashCard card = Assert.Single(cards.GetAllFlashCardStacks().Single(st => st.Name == name).GetAllFlashCards());
+                Assert.Equal(new[] { "cat", "katt" }, new[] { card.Front, card.Back });
+            }
+            finally
+            {
+                cards.GetAllFlashCardStacks().RemoveAll(st => st.Name == name);
+                File.Delete(UserData.GetFlashCardStackDir() + name + ".fc1");
+            }
+        }
+
+        [Fact]
+        public void LearnGameAndEachPracticeModeRunOverAStack()
+        {
+            FlashCardStack stack = new FlashCardStack { Name = "MainFormTest" + Guid.NewGuid().ToString("N"), PracticeMode = true };
+            foreach (string word in new[] { "cat", "dog", "house", "tree", "book", "water" })
+            {
+                stack.AddFlashCard(new FlashCard { Front = word, Back = word.ToUpper(), PracticeMode = true });
+            }
+            FlashCardManager.GetInstance().AddFlashCardStack(stack);
+            AppSettings.GetAppSettings().FCSLastGame = stack.Name;
+            try
+            {
+                // The learn game resumes the last game of the settings.
+                Menu(mf, "toolStripMenuItem_Learn", dlg =>
+                {
+                    Assert.Same(stack, Find<ComboBox>(dlg, "comboBox_FlashCardStacks").SelectedItem);
+                    Assert.Single(All(dlg).OfType<RehearseUserControl>());
+                    Find<Button>(dlg, "button_Done").PerformClick();
+                });
+                foreach (string mode in new[] { "Rehearse", "MultiplePairs", "MultipleTargets", "QnA", "Spelling" })
+                {
+                    Menu(mf, "toolStripMenuItem_" + mode, app =>
+                    {
+                        OnDialog(practice =>
+                        {
+                            Assert.Single(All(practice), c => c.GetType().Name == mode + "UserControl");
+                            Find<Button>(practice, "button_Done").PerformClick();
+                        });
+                        Find<ComboBox>(app, "comboBox_FlashCardStacks").SelectedItem = stack;
+                        Find<Button>(app, "button_PlayGame").PerformClick();
+                        Find<Button>(app, "button_Done").PerformClick();
+                    });
+                }
+            }
+            finally
+            {
+                FlashCardManager.GetInstance().GetAllFlashCardStacks().Remove(stack);
+                File.Delete(UserData.GetFlashCardStackDir() + stack.Name + ".fc1");
+            }
+        }
+
+        [Fact]
+        public void ScanRulesEditedInTheDialogAreAppliedAndKeptAcrossSaveAndLoad()
+        {
+            ScanRules rules = ScanRules.GetInstance();
+            rules.SetScanRules("a=b");
+            try
+            {
+                Menu(mf, "toolStripMenuItem_ScanRules", dlg =>
+                {
+                    Assert.Equal("a", Find<DataGridView>(dlg, "dataGridView_Rules").Rows[0].Cells["ColumnSourceText"].Value);
+                    OnDialog(add =>
+                    {
+                        Find<Control>(add, "textBox_Find").Text = "0";
+                        Find<Control>(add, "textBox_Replace").Text = "o";
+                        Find<Button>(add, "button_OK").PerformClick();
+                    });
+                    Find<Button>(dlg, "button_AddRule").PerformClick();
+                    Find<Button>(dlg, "button_OK").PerformClick();
+                });
+                Assert.Equal("bo", rules.CorrectText("a0"));
+                rules.SetScanRules("");
+                AppSettings.GetAppSettings().Initialize();
+                Assert.Equal("bo", rules.CorrectText("a0"));
+            }
+            finally
+            {
+                rules.SetScanRules("");
+            }
+        }
+
+        [Fact]
         public void SettingsAreSavedOnClose()
         {
             AppSettings.GetAppSettings().UserName = "closing " + Guid.NewGuid();
@@ -317,7 +454,7 @@ namespace EvteRo.Tests
                     return l;
                 });
                 Assert.True(line.Wait(30000));
-                Assert.Contains(TextManager.GetTextBeforeInit("TXT_ERR_MSG_QUANOREX20_ALREADY_IN_USE"), line.Result);
+                Assert.Contains(TextManager.GetInstance().GetText("TXT_ERR_MSG_QUANOREX20_ALREADY_IN_USE"), line.Result);
                 Assert.False(evteRo.HasExited);
             }
             finally

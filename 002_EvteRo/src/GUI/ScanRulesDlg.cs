@@ -82,7 +82,14 @@ namespace EvteRo.GUI
 
         private void ScanRulesDlg_Load(object sender, EventArgs e)
         {
-
+            // The caller sets ruleListTranslation to the current rules before showing the dialog.
+            if (ruleListTranslation != null)
+            {
+                foreach (EvteRo.Util.ScanRules.ScanRule r in ruleListTranslation)
+                {
+                    dataGridView_Rules.Rows.Add(r.inStr, r.outStr, r);
+                }
+            }
         }
 
         private void button_AddRule_Click(object sender, EventArgs e)

@@ -116,11 +116,13 @@ namespace EvteRo.GUI
             // 
             this.toolStripMenuItem_DictionaryManagement.Name = "toolStripMenuItem_DictionaryManagement";
             this.toolStripMenuItem_DictionaryManagement.Text = "---Dictionary licenses";
+            this.toolStripMenuItem_DictionaryManagement.Click += new System.EventHandler(this.toolStripMenuItem_DictionaryManagement_Click);
             // 
             // toolStripMenuItem_InstallDictionary
             // 
             this.toolStripMenuItem_InstallDictionary.Name = "toolStripMenuItem_InstallDictionary";
             this.toolStripMenuItem_InstallDictionary.Text = "---Install dictionary";
+            this.toolStripMenuItem_InstallDictionary.Click += new System.EventHandler(this.toolStripMenuItem_InstallDictionary_Click);
             // 
             // toolStripMenuItem_FlashCards
             // 
@@ -135,11 +137,13 @@ namespace EvteRo.GUI
             // 
             this.toolStripMenuItem_FlashCardAdmin.Name = "toolStripMenuItem_FlashCardAdmin";
             this.toolStripMenuItem_FlashCardAdmin.Text = "---Flash card stacks";
+            this.toolStripMenuItem_FlashCardAdmin.Click += new System.EventHandler(this.toolStripMenuItem_FlashCardAdmin_Click);
             // 
             // toolStripMenuItem_Learn
             // 
             this.toolStripMenuItem_Learn.Name = "toolStripMenuItem_Learn";
             this.toolStripMenuItem_Learn.Text = "---Learn";
+            this.toolStripMenuItem_Learn.Click += new System.EventHandler(this.toolStripMenuItem_Learn_Click);
             // 
             // toolStripMenuItem_Practice
             // 
@@ -156,26 +160,31 @@ namespace EvteRo.GUI
             // 
             this.toolStripMenuItem_Rehearse.Name = "toolStripMenuItem_Rehearse";
             this.toolStripMenuItem_Rehearse.Text = "---Rehearse";
+            this.toolStripMenuItem_Rehearse.Click += new System.EventHandler(this.toolStripMenuItem_Rehearse_Click);
             // 
             // toolStripMenuItem_MultiplePairs
             // 
             this.toolStripMenuItem_MultiplePairs.Name = "toolStripMenuItem_MultiplePairs";
             this.toolStripMenuItem_MultiplePairs.Text = "---Multiple pairs";
+            this.toolStripMenuItem_MultiplePairs.Click += new System.EventHandler(this.toolStripMenuItem_MultiplePairs_Click);
             // 
             // toolStripMenuItem_MultipleTargets
             // 
             this.toolStripMenuItem_MultipleTargets.Name = "toolStripMenuItem_MultipleTargets";
             this.toolStripMenuItem_MultipleTargets.Text = "---Multiple targets";
+            this.toolStripMenuItem_MultipleTargets.Click += new System.EventHandler(this.toolStripMenuItem_MultipleTargets_Click);
             // 
             // toolStripMenuItem_QnA
             // 
             this.toolStripMenuItem_QnA.Name = "toolStripMenuItem_QnA";
             this.toolStripMenuItem_QnA.Text = "---Questions and answers";
+            this.toolStripMenuItem_QnA.Click += new System.EventHandler(this.toolStripMenuItem_QnA_Click);
             // 
             // toolStripMenuItem_Spelling
             // 
             this.toolStripMenuItem_Spelling.Name = "toolStripMenuItem_Spelling";
             this.toolStripMenuItem_Spelling.Text = "---Spelling";
+            this.toolStripMenuItem_Spelling.Click += new System.EventHandler(this.toolStripMenuItem_Spelling_Click);
             // 
             // toolStripMenuItem_Tools
             // 
@@ -189,6 +198,7 @@ namespace EvteRo.GUI
             // 
             this.toolStripMenuItem_ScanRules.Name = "toolStripMenuItem_ScanRules";
             this.toolStripMenuItem_ScanRules.Text = "---Scan rules";
+            this.toolStripMenuItem_ScanRules.Click += new System.EventHandler(this.toolStripMenuItem_ScanRules_Click);
             // 
             // toolStripMenuItem_VirtualPen
             // 

@@ -420,6 +420,80 @@ namespace EvteRo.GUI
             this.Close();
         }
 
+        private void toolStripMenuItem_DictionaryManagement_Click(object sender, EventArgs e)
+        {
+            new DictionaryManagementDlg2().ShowDialog(this);
+        }
+
+        private void toolStripMenuItem_InstallDictionary_Click(object sender, EventArgs e)
+        {
+            WizViewMain wiz = new WizViewMain();
+            wiz.ShowDialog(this);
+            if (wiz.DictionaryLicesesButtonPressed)
+            {
+                new DictionaryManagementDlg2().ShowDialog(this);
+            }
+            else if (wiz.BuyDictionaryButtonPressed)
+            {
+                Process process = new Process();
+                process.StartInfo.FileName = "http://www.shop.example/";
+                process.StartInfo.CreateNoWindow = false;
+                process.StartInfo.UseShellExecute = true;
+                process.Start();
+            }
+            else
+            {
+                ReloadDynDictionaryLibs(this);
+            }
+        }
+
+        private void toolStripMenuItem_FlashCardAdmin_Click(object sender, EventArgs e)
+        {
+            new FlashCardAdminDlg().ShowDialog(this);
+        }
+
+        private void toolStripMenuItem_Learn_Click(object sender, EventArgs e)
+        {
+            new FlashCardLearnGameForm().ShowDialog(this);
+        }
+
+        private void toolStripMenuItem_Rehearse_Click(object sender, EventArgs e)
+        {
+            new FlashCardPracticeApp(FlashCardPracticeApp.LearnMode.Rehearse).ShowDialog(this);
+        }
+
+        private void toolStripMenuItem_MultiplePairs_Click(object sender, EventArgs e)
+        {
+            new FlashCardPracticeApp(FlashCardPracticeApp.LearnMode.MultiplePairs).ShowDialog(this);
+        }
+
+        private void toolStripMenuItem_MultipleTargets_Click(object sender, EventArgs e)
+        {
+            new FlashCardPracticeApp(FlashCardPracticeApp.LearnMode.MultipleTargets).ShowDialog(this);
+        }
+
+        private void toolStripMenuItem_QnA_Click(object sender, EventArgs e)
+        {
+            new FlashCardPracticeApp(FlashCardPracticeApp.LearnMode.QnA).ShowDialog(this);
+        }
+
+        private void toolStripMenuItem_Spelling_Click(object sender, EventArgs e)
+        {
+            new FlashCardPracticeApp(FlashCardPracticeApp.LearnMode.Spelling).ShowDialog(this);
+        }
+
+        private void toolStripMenuItem_ScanRules_Click(object sender, EventArgs e)
+        {
+            ScanRules rules = ScanRules.GetInstance();
+            ScanRulesDlg dlg = new ScanRulesDlg();
+            dlg.ruleListTranslation = rules.ruleListTranslation;
+            if (dlg.ShowDialog(this) == DialogResult.OK)
+            {
+                rules.ruleListTranslation = dlg.ruleListTranslation;
+                AppSettings.GetAppSettings().SaveSettings();
+            }
+        }
+
         private void toolStripMenuItem_VirtualPen_Click(object sender, EventArgs e)
         {
             ScreenCaptureForm capture = new ScreenCaptureForm((ImageColorMode)((ToolStripMenuItem)sender).Tag);

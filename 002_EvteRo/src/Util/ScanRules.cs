@@ -124,7 +124,8 @@ namespace EvteRo.Util
             for (int i = 0; i < ruleListTranslation.Count; i++)
             {
                 ScanRule sr = ruleListTranslation[i];
-                sr.tmpStr = "{RULE" + i + "}";
+                // Private-use characters only, so no later rule's search text matches a placeholder.
+                sr.tmpStr = "\uE000" + (char)(0xE001 + i) + "\uE000";
                 // Rules run in list order, so an earlier rule's match wins where search strings
                 // overlap.
                 sb.Replace(sr.inStr, sr.tmpStr);
