@@ -140,20 +140,20 @@ namespace EvteRo.Tests
             mf.TranslateText("catt");
             string text = All(Assert.IsType<MessageDisplayControl>(Assert.Single(Shown()))).Single().Text;
             Assert.Contains("catt", text);
-            Assert.Contains("katt", text);
-            Assert.Contains("cat", text.Substring(text.IndexOf("katt") + 4));
+            string[] suggested = text.Substring(text.LastIndexOf(':') + 1).Split(',').Select(w => w.Trim()).ToArray();
+            Assert.Contains("katt", suggested);
+            Assert.Contains("cat", suggested);
         }
 
         [Fact]
         public void LookupInOneChosenDictionaryAndAFailingOneIsNamed()
         {
-            mf.TranslateText("cat");
-            Translation2DisplayControl ctrl = All(mf).OfType<Translation2DisplayControl>().First();
-            Delegate direct = (Delegate)typeof(Translation2DisplayControl).GetField("translate2StrDirectHandler", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ctrl);
-            direct.DynamicInvoke(mgr.GetDictionary(StubDictionaries.SwedishEnglish), "film");
+            // The handler the pool gives the RTF controls' "look up in" menu.
+            MethodInfo direct = typeof(MainForm).GetMethod("Translation2DisplayControl_TranslateStrDirect", BindingFlags.NonPublic | BindingFlags.Instance);
+            direct.Invoke(mf, new object[] { mgr.GetDictionary(StubDictionaries.SwedishEnglish), "film" });
             Assert.Equal(new[] { Name(StubDictionaries.SwedishEnglish) }, ShownNames());
 
-            direct.DynamicInvoke(new EvteRoObj(new Broken()), "film");
+            direct.Invoke(mf, new object[] { new EvteRoObj(new Broken()), "film" });
             string text = All(Shown().Last()).Single().Text;
             Assert.Contains("TXT_BROKEN", text);
             Assert.Contains("no data", text);
@@ -176,11 +176,23 @@ namespace EvteRo.Tests
         [Fact]
         public void LookupIsAddedToTheHistoryAndTheTrayText()
         {
+            mf.TranslateText("cat");
             mf.TranslateText("hus");
-            TranslationHistoryItem item = TranslationHistory.GetInstance().GetAllTranslations()[0];
-            Assert.Equal("hus", item.Word);
-            Assert.Equal("hus={house;building}", Assert.Single(item.TranslationList).ToString());
+            IList<TranslationHistoryItem> history = TranslationHistory.GetInstance().GetAllTranslations();
+            Assert.Equal("hus", history[0].Word);
+            Assert.Equal("hus={house;building}", Assert.Single(history[0].TranslationList).ToString());
             Assert.Equal("hus: hus={house;building}", mf.notifyIcon.Text);
+            Assert.IsType<Translation2>(Assert.Single(history[1].TranslationList));
+
+            // The flash cards' recent translations show both words, rows for the plain results.
+            using (FlashCardTranslationHistoryDlg dlg = new FlashCardTranslationHistoryDlg(FlashCardTranslationHistoryDlg.MODE_NORMAL, history))
+            {
+                dlg.Show();
+                DataGridView rows = Find<DataGridView>(dlg, "dataGridView_Translations");
+                Assert.Equal("building", rows.Rows[1].Cells[1].Value);
+                Find<ComboBox>(dlg, "comboBox_WordHistory").SelectedIndex = 1;
+                Assert.Empty(rows.Rows);
+            }
         }
 
         [Fact]

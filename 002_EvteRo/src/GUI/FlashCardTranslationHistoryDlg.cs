@@ -89,7 +89,8 @@ namespace EvteRo.GUI
                 (LocalTranslationHistoryItem)this.comboBox_WordHistory.SelectedItem;
             if (null != item && null != item.TranslationList)
             {
-                foreach (EvteRo.Dictionaries.Translation translation in item.TranslationList)
+                // Only plain translations have rows; RTF Translation2 results are left out.
+                foreach (EvteRo.Dictionaries.Translation translation in System.Linq.Enumerable.OfType<EvteRo.Dictionaries.Translation>(item.TranslationList))
                 {
                     // A Translation with a null or empty list adds no rows. Otherwise each string
                     // becomes one row, repeating the word in the first column.

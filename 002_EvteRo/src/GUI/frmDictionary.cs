@@ -45,7 +45,7 @@ namespace EvteRo.GUI
         public bool StartNormalWindow = false;
 
         private const int WM_HOTKEY = 0x0312;
-        private const int HOTKEY_ID = 0x0312;
+        private const int HOTKEY_ID = 1;
         // The notify icon's text may not be longer than this.
         private const int MAX_NOTIFYICON_TEXT = 63;
 
