@@ -29,7 +29,7 @@ namespace EvteRo.GUI
         partial void PenStart()
         {
             // Not connected: tries again on every tick; connected: keeps the session.
-            penTimer = new Timer();
+            penTimer = new Timer(components);
             penTimer.Interval = 3000;
             penTimer.Tick += delegate { PenKeepConnected(); };
             penTimer.Start();
