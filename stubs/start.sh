@@ -35,8 +35,8 @@ echo "URLBase=$url" >> "$ini"
 if [ $# -gt 0 ]; then mono "$exe" "$@"; exit; fi
 
 # The program in the background and the pen core stand-in in the foreground: this console is the
-# pen (scan <text>, fail, button, pen on, pen off, quit). After quit, Enter starts the core again;
-# the script ends with the program.
+# pen (scan <text>, fail, button, pen on, pen off, quit). After quit, Enter starts the core again
+# while the program runs; once it has ended, quit ends the script.
 mono "$exe" &
 program=$!
 trap 'kill $server $program 2>/dev/null; rm -f "$log"' EXIT
