@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace EvteRo.Dictionaries
@@ -95,37 +96,30 @@ namespace EvteRo.Dictionaries
 		// Open dictionaries and those with a full or trial licence.
 		public IList< EvteRoObj > GetAllDictionariesWithValidLicenseInOrder()
 		{
-			return p_dictionaries.FindAll( d => IsOpen( d )
-				|| GetLicenseType( d ) != EvteRoInputLicense.LicenseTypeEnum.None );
+			return GetLicensedInOrder( t => t != EvteRoInputLicense.LicenseTypeEnum.None );
 		}
 
 		// Open dictionaries and those with a full licence.
 		public IList< EvteRoObj > GetAllFullLicenseDictionariesInOrder()
 		{
-			return p_dictionaries.FindAll( d => IsOpen( d )
-				|| GetLicenseType( d ) == EvteRoInputLicense.LicenseTypeEnum.Full );
+			return GetLicensedInOrder( t => t == EvteRoInputLicense.LicenseTypeEnum.Full );
 		}
 
-		private static EvteRoInputLicense.LicenseTypeEnum GetLicenseType( EvteRoObj inDictionary )
+		// Open dictionaries, and commercial ones whose licence type passes inLicensed. A dictionary
+		// is commercial when an input licence of its library covers its key.
+		private IList< EvteRoObj > GetLicensedInOrder( Predicate< EvteRoInputLicense.LicenseTypeEnum > inLicensed )
 		{
-			return EvteRoLicenseManager2.GetInstance().GetLicenseType( inDictionary.GetKey() );
-		}
-
-		// A dictionary is commercial when an input licence of its library covers its key.
-		private static bool IsOpen( EvteRoObj inDictionary )
-		{
-			string key = inDictionary.GetKey().Key;
+			List< string > commercial = new List< string >();
 			foreach( IEvteRoInputLicense license in DynDictionaryManager.GetInstance().GetAllInputLicenses() )
 			{
 				foreach( EvteRoKey covered in license.GetDictionaryKeyList() )
 				{
-					if( covered.Key == key )
-					{
-						return false;
-					}
+					commercial.Add( covered.Key );
 				}
 			}
-			return true;
+			EvteRoLicenseManager2 licenses = EvteRoLicenseManager2.GetInstance();
+			return p_dictionaries.FindAll( d => ! commercial.Contains( d.GetKey().Key )
+				|| inLicensed( licenses.GetLicenseType( d.GetKey() ) ) );
 		}
 	}
 }
