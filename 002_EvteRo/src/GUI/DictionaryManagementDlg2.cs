@@ -156,7 +156,7 @@ namespace EvteRo.GUI
             OpenShopWebpage();
         }
 
-        void OpenShopWebpage()
+        internal static void OpenShopWebpage()
         {
             Process process = new Process();
             process.StartInfo.FileName = "http://www.shop.example/";

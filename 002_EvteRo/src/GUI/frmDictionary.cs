@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO.Ports;
 using System.Reflection;
-using System.Diagnostics;
 using System.Windows.Forms;
 using EvteRo.Components;
 using EvteRo.Dictionaries;
@@ -435,11 +434,7 @@ namespace EvteRo.GUI
             }
             else if (wiz.BuyDictionaryButtonPressed)
             {
-                Process process = new Process();
-                process.StartInfo.FileName = "http://www.shop.example/";
-                process.StartInfo.CreateNoWindow = false;
-                process.StartInfo.UseShellExecute = true;
-                process.Start();
+                DictionaryManagementDlg2.OpenShopWebpage();
             }
             else
             {
@@ -518,9 +513,7 @@ namespace EvteRo.GUI
         /// </summary>
         public static void ReloadDynDictionaryLibs(Form owner)
         {
-            Cursor previous = Cursor.Current;
-            Cursor.Current = Cursors.WaitCursor;
-            try
+            using (WaitCursor wait = new WaitCursor())
             {
                 AppSettings settings = AppSettings.GetAppSettings();
                 string order = settings.GetDictionariesOrderStr();
@@ -540,10 +533,6 @@ namespace EvteRo.GUI
                 {
                     dict.SetPreferredMaxNoOfTranslations(settings.PreferredMaxNoOfTranslationsToDisplay);
                 }
-            }
-            finally
-            {
-                Cursor.Current = previous;
             }
         }
     }
