@@ -6,15 +6,9 @@ cd "$(dirname "$0")/.."
 dotnet build EvteRo.sln
 exe=002_EvteRo/bin/Debug/net48/EvteRo.exe
 
-# The dictionary plug-in stand-in and its word lists, flat into the program's Dictionaries folder
-# (UserData.GetDictionaryDataPath(): Application.CommonAppDataPath without its version folder).
-dictionaries="/usr/share/Example Scanning Co/EvteRo/Dictionaries"
-mkdir -p "$dictionaries"
-plugin=stubs/DictionaryPlugin/bin/Debug/net48
-for f in "$plugin"/StubDictionaryLib2.dll "$plugin"/*.wordlist "$plugin"/*.png; do
-    # A fresh file (not overwritten in place), so a running copy keeps its loaded one.
-    cmp -s "$f" "$dictionaries/$(basename "$f")" || { rm -f "$dictionaries/$(basename "$f")"; cp "$f" "$dictionaries/"; }
-done
+# The dictionary plug-in stand-in and its word lists, flat into the program's Dictionaries folder,
+# the program's own way: /installprox runs the Proximity installer stand-in beside it.
+mono "$exe" /installprox
 
 # The update server stand-in on 127.0.0.1 (port: UPDATE_SERVER_PORT, default 8731) while the
 # program runs; the address it prints goes into the settings file's URLBase.
