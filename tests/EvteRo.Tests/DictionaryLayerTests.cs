@@ -14,8 +14,9 @@ namespace EvteRo.Tests
 
         public DictionaryLayerTests()
         {
-            TextManager.GetInstance().SetLanguage(Constants.TextLanguage.EN);
+            // Install first: it creates the Dictionaries folder that SetLanguage's loading reads.
             StubDictionaries.Install();
+            TextManager.GetInstance().SetLanguage(Constants.TextLanguage.EN);
         }
 
         // The stand-in dictionaries among a list, in its order (other plug-ins may lie in the folder).

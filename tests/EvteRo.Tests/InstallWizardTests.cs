@@ -30,6 +30,7 @@ namespace EvteRo.Tests
 
         public InstallWizardTests()
         {
+            Directory.CreateDirectory(UserData.GetDictionaryDataPath());
             TextManager.GetInstance().SetLanguage(Constants.TextLanguage.EN);
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
