@@ -226,6 +226,20 @@ namespace EvteRo.Tests
         }
 
         [Fact]
+        public void HotKeyChosenInPropertiesIsTheHotKeyAgainAfterARestart()
+        {
+            Menu(mf, "toolStripMenuItem_Properties", dlg =>
+            {
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Find<TextBox>(dlg, "textBox_HotKey"), new object[] { new KeyEventArgs(Keys.F8) });
+                Find<Button>(dlg, "okBtn").PerformClick();
+            });
+            AppSettings.GetAppSettings().HotKey = Keys.D;
+            AppSettings.GetAppSettings().Initialize();
+            Assert.Equal(Keys.F8, AppSettings.GetAppSettings().HotKey);
+        }
+
+        [Fact]
         public void VirtualPenStripIsConvertedInEachColourMode()
         {
             foreach (ImageColorMode mode in Enum.GetValues(typeof(ImageColorMode)))

@@ -304,8 +304,7 @@ namespace EvteRo.Util {
 				}
 
 				try {
-					// The key is written by its Keys name; SetHotKey only reads back one-character
-					// names such as "D", so a key like "F1" is not restored.
+					// The key is written by its Keys name, which SetHotKey reads back.
 					var = "HotKey=" + HotKey;
 					writer.WriteLine(var);
 				} catch (Exception e) {
@@ -574,9 +573,8 @@ namespace EvteRo.Util {
 
 		private void SetHotKey(String value) {
 			try {
-				// Only single-character values are converted; longer ones leave the current key,
-				// and a failed conversion sets Keys.None.
-				if (value != null && value.Length == 1) {
+				// Any Keys name (such as "D" or "F8") is converted; a failed conversion sets Keys.None.
+				if (value != null) {
 					KeysConverter kc = new KeysConverter();
 					hotkey = (Keys)kc.ConvertFromString(value);
 				}
