@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using EvteRo.Dictionaries;
 using EvteRo.FlashCardNS;
 using EvteRo.GUI;
+using EvteRo.GUI.FlashCardLearn;
 using EvteRo.Util;
 using Xunit;
 
@@ -142,6 +143,38 @@ namespace EvteRo.Tests
             {
                 FlashCardManager.GetInstance().GetAllFlashCardStacks().Remove(stack);
             }
+        }
+
+        [Fact]
+        public void LearnGameQuestionsStageEndsAfterTwiceItsCardCount()
+        {
+            // Two cards in the Questions band (level 2, score 50 to 74); each needs three right answers to leave it.
+            FlashCardStack stack = new FlashCardStack();
+            stack.AddFlashCard(new FlashCard { Front = "cat", Back = "katt", Level = 2, Score = 50 });
+            stack.AddFlashCard(new FlashCard { Front = "dog", Back = "hund", Level = 2, Score = 50 });
+            // Joined as FlashCardLearnGameForm.StartQnAMode joins it.
+            QnAUserControl qna = new QnAUserControl { Dock = DockStyle.Fill };
+            bool done = false;
+            qna.NoMoreCardsHandler += c => done = true;
+            qna.SetFlashCardStack(stack, false, false);
+            int shown = 0;
+            using (Form host = new Form())
+            {
+                host.Controls.Add(qna);
+                host.Show();
+                Button show = (Button)qna.Controls.Find("button_Show", true)[0];
+                for (DateTime end = DateTime.Now.AddSeconds(20); !done && DateTime.Now < end; Application.DoEvents())
+                {
+                    if (show.Enabled)
+                    {
+                        shown++;
+                        show.PerformClick();
+                        ((Button)qna.Controls.Find("button_Correct", true)[0]).PerformClick();
+                    }
+                }
+            }
+            Assert.True(done);
+            Assert.Equal(4, shown);
         }
 
         [Fact]

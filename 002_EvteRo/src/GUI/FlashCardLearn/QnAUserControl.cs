@@ -118,6 +118,7 @@ namespace EvteRo.GUI.FlashCardLearn
                 this.button_Correct.Enabled = false;
                 this.button_Incorrect.Enabled = false;
                 this.button_Show.Enabled = true;
+                numberOfShownCards++;
                 // Each draw is independent, so the same card can come up again.
                 FlashCard card = FlashCardManager.GetOneRandomCard(cards);
                 this.flashCardDisplayControl_Front.SetFlashCard( 
