@@ -407,6 +407,37 @@ namespace EvteRo.Tests
         }
 
         [Fact]
+        public void RuleTypedIntoTheGridWithAnEmptyReplacementIsKeptAndARowWithNoTextToFindIsNoRule()
+        {
+            ScanRules rules = ScanRules.GetInstance();
+            rules.SetScanRules("a=b");
+            try
+            {
+                Menu(mf, "toolStripMenuItem_ScanRules", dlg =>
+                {
+                    DataGridView grid = Find<DataGridView>(dlg, "dataGridView_Rules");
+                    foreach (string[] typed in new[] { new[] { "ColumnSourceText", "0" }, new[] { "ColumnNewText", "x" } })
+                    {
+                        grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[typed[0]];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = typed[1];
+                        grid.NotifyCurrentCellDirty(true);
+                        grid.EndEdit();
+                        Application.DoEvents();
+                    }
+                    Assert.Equal(4, grid.Rows.Count);
+                    Find<Button>(dlg, "button_OK").PerformClick();
+                });
+                Assert.Equal("ScanRules=a=b$0=", File.ReadAllLines(UserData.GetUserIniFilePath()).Single(l => l.StartsWith("ScanRules=")));
+                Assert.Equal("b1", rules.CorrectText("a01"));
+            }
+            finally
+            {
+                rules.SetScanRules("");
+            }
+        }
+
+        [Fact]
         public void SettingsAreSavedOnClose()
         {
             AppSettings.GetAppSettings().UserName = "closing " + Guid.NewGuid();

@@ -170,10 +170,21 @@ namespace EvteRo.GUI
 
         /// <summary>
         /// Typing directly into a visible cell rebuilds the rule from both text cells so the hidden
-        /// object matches what is shown. An empty cell's value is passed on as it is.
+        /// object matches what is shown. An empty cell's value is null: an empty new text removes the
+        /// found text, and a row without a text to find holds no rule (AddRuleDlg refuses one).
         /// </summary>
         private void dataGridView_Rules_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono raises this for the blank new row before the typed text is in the cell: the rule
+            // is built once it is, and a new row left without typing gets none.
+            if (e.RowIndex >= 0 && dataGridView_Rules.Rows[e.RowIndex].IsNewRow)
+            {
+                BeginInvoke((Action)(() =>
+                {
+                    if (!dataGridView_Rules.Rows[e.RowIndex].IsNewRow) dataGridView_Rules_CellEndEdit(sender, e);
+                }));
+                return;
+            }
             if (e.RowIndex >= 0)
             {
                 EvteRo.Util.ScanRules.ScanRule r;
@@ -181,7 +192,7 @@ namespace EvteRo.GUI
                 {
                     r = (EvteRo.Util.ScanRules.ScanRule)dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnScanRule"].Value;
                         r = new EvteRo.Util.ScanRules.ScanRule( (string)dataGridView_Rules.Rows[e.RowIndex ].Cells["ColumnSourceText"].Value, 
-                                                                         (string)dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnNewText"].Value);
+                                                                         (string)dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnNewText"].Value ?? "");
                     dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnScanRule"].Value = r;
                 }
                 else
@@ -189,8 +200,12 @@ namespace EvteRo.GUI
                     // A row typed into the blank new row has no stored rule yet, so one is created
                     // here.
                     EvteRo.Util.ScanRules.ScanRule r2 = new EvteRo.Util.ScanRules.ScanRule( (string)dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnSourceText"].Value, 
-                                                                        (string)dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnNewText"].Value );
+                                                                        (string)dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnNewText"].Value ?? "" );
                     dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnScanRule"].Value = r2;
+                }
+                if (string.IsNullOrEmpty((string)dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnSourceText"].Value))
+                {
+                    dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnScanRule"].Value = null;
                 }
             }
         }
