@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using EvteRo.Common.Exceptions;
 using EvteRo.Common.Util;
 using EvteRo.Dictionaries;
 using EvteRo.Util;
@@ -38,11 +41,13 @@ namespace EvteRo.Tests
             Assert.Equal("cat={katt;kissa}", t.ToString());
             Assert.Equal("cat", new Translation { Word = "cat", Translations = new List<string>() }.ToString());
             Assert.Null(new Translation().ToString());
+            Assert.Equal("cat", new Translation { Word = "cat" }.ToString());
 
             Suggestion s = new Suggestion { Word = "teh" };
             s.AddSuggestion("the");
             s.AddSuggestion("ten");
             Assert.Equal("teh={the;ten}", s.ToString());
+            Assert.Equal("teh", new Suggestion { Word = "teh" }.ToString());
         }
 
         [Fact]
@@ -53,6 +58,30 @@ namespace EvteRo.Tests
             t.AddTranslation("b", null);
             Assert.Equal("7 cat={a;b;}", t.ToString());
             Assert.Equal(" ", new Translation2 { RtfTranslations = new List<Translation2.RtfTranslationItem>() }.ToString());
+            Assert.Equal("7 cat", new Translation2 { InternalID = "7", RtfWord = "cat" }.ToString());
+        }
+
+        [Fact]
+        public void Translation2AndLibraryExceptionCrossTheDomainBoundary()
+        {
+            Translation2 t = new Translation2 { InternalID = "7", RtfWord = "cat" };
+            t.AddTranslation("a", new List<Translation2.RtfTranslationImageInfo> {
+                new Translation2.RtfTranslationImageInfo { File = "cat.png", RtfCaption = "c" } });
+            Translation2 back = RoundTrip(t);
+            Assert.Equal("7 cat={a;}", back.ToString());
+            Assert.Equal("cat.png", back.RtfTranslations[0].ImgInfoList[0].File);
+            Assert.Equal("locked", RoundTrip(new DictionaryLibraryException("locked")).Message);
+        }
+
+        private static T RoundTrip<T>(T value)
+        {
+            BinaryFormatter formatter = new BinaryFormatter();
+            using (MemoryStream stream = new MemoryStream())
+            {
+                formatter.Serialize(stream, value);
+                stream.Position = 0;
+                return (T)formatter.Deserialize(stream);
+            }
         }
 
         [Fact]

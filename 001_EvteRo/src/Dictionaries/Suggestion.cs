@@ -45,7 +45,7 @@ namespace EvteRo.Dictionaries
             {
                 bool first = true;
                 bool iterated = false;
-                foreach (string item in Suggestions)
+                foreach (string item in Suggestions ?? new List<string>())
                 {
                     if (first)
                     {

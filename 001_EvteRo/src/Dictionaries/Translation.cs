@@ -38,7 +38,7 @@ namespace EvteRo.Dictionaries
             {
                 bool first = true;
                 bool iterated = false;
-                foreach (string item in Translations)
+                foreach (string item in Translations ?? new List<string>())
                 {
                     if (first)
                     {

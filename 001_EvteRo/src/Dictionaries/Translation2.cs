@@ -71,7 +71,7 @@ namespace EvteRo.Dictionaries
         {
             String str = InternalID + " " +RtfWord;
             bool first = true;
-            foreach (RtfTranslationItem item in RtfTranslations)
+            foreach (RtfTranslationItem item in RtfTranslations ?? new List<RtfTranslationItem>())
             {
                 if (first)
                 {
@@ -87,10 +87,12 @@ namespace EvteRo.Dictionaries
             }
             return str;
         }
+        [Serializable]
         public class RtfTranslationItem {
             public String RtfStr;
             public IList<RtfTranslationImageInfo> ImgInfoList;
         }
+        [Serializable]
         public class RtfTranslationImageInfo
         {
             public String File;

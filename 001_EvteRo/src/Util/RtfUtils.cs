@@ -23,6 +23,7 @@ namespace EvteRo.Util
                     String str = rb.Text;
                     strList.Add(str);
                 }
+                rb.Dispose();
             }
             return strList;
         }

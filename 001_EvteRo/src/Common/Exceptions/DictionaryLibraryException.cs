@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 
 namespace EvteRo.Common.Exceptions
 {
@@ -10,6 +11,11 @@ namespace EvteRo.Common.Exceptions
     {
         public DictionaryLibraryException(String message)
             : base(message)
+        {
+        }
+
+        protected DictionaryLibraryException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
         {
         }
 
