@@ -41,6 +41,40 @@ namespace EvteRo.Tests
         }
 
         [Fact]
+        public void ClassWithBothLibraryInterfacesIsLoadedOnce()
+        {
+            // This test assembly, which holds DualLibrary, as a version-2 plug-in file.
+            string file = Path.Combine(UserData.GetDictionaryDataPath(), "TestsDualDictionaryLib2.dll");
+            File.Copy(typeof(DualLibrary).Assembly.Location, file, true);
+            try
+            {
+                DualLibrary.Created = 0;
+                StubDictionaries.Install();
+                Assert.Equal(1, DualLibrary.Created);
+                Assert.Single(DynDictionaryManager.GetInstance().GetAllTexts(Constants.TextLanguage.EN), t => t.TextId == "TXT_DUAL");
+            }
+            finally
+            {
+                File.Delete(file);
+                StubDictionaries.Install();
+            }
+        }
+
+        public class DualLibrary : IDictionaryLibrary, IDictionaryLibrary2
+        {
+            public static int Created;
+            public DualLibrary() { Created++; }
+            public bool Initialize() { return true; }
+            public bool Release() { return true; }
+            public string GetNameTextId() { return "TXT_DUAL"; }
+            public string GetVersion() { return "1"; }
+            public IList<IEvteRoInputLicense> GetInputLicenses() { return new List<IEvteRoInputLicense>(); }
+            public IList<UIText> GetTexts(Constants.TextLanguage inLanguage) { return new List<UIText> { new UIText(inLanguage, "TXT_DUAL", "dual") }; }
+            IList<IEvteRo> IDictionaryLibrary.GetDictionaries() { return new List<IEvteRo>(); }
+            IList<IEvteRo2> IDictionaryLibrary2.GetDictionaries() { return new List<IEvteRo2>(); }
+        }
+
+        [Fact]
         public void WordIsFoundInOrderInTheOpenDictionaries()
         {
             EvteRoManager mgr = EvteRoManager.GetInstance();

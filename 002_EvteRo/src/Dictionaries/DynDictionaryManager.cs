@@ -170,7 +170,7 @@ namespace EvteRo.Dictionaries
 								if ( type.IsClass )
 								{
 									Type ii = type.GetInterface( "IDictionaryLibrary" );
-									IDictionaryLibrary dicDll;
+									IDictionaryLibrary dicDll = null;
 									if ( ii != null )
 									{
 										dicDll = (IDictionaryLibrary)assembly.CreateInstance( type.FullName, true );
@@ -182,9 +182,10 @@ namespace EvteRo.Dictionaries
 									}
 
 									// A class implementing both interfaces is created, initialized
-									// and listed twice, once per interface.
+									// and listed once, as IDictionaryLibrary, the interface every
+									// GetAll method and the release ask first.
 									ii = type.GetInterface( "IDictionaryLibrary2" );
-									if ( ii != null )
+									if ( ii != null && dicDll == null )
 									{
 										IDictionaryLibrary2 dicDll2 = (IDictionaryLibrary2)assembly.CreateInstance( type.FullName, true );
 										if ( dicDll2 != null )
@@ -320,8 +321,7 @@ namespace EvteRo.Dictionaries
 		public int GetNoOfDictionaryLibs()
 		{
 			int noOfDictionaryLibs = 0;
-			// Always true here because the list is created at construction; the count includes
-			// both entries of a double-interface class.
+			// Always true here because the list is created at construction.
 			if( p_list_dyn_dictionaries_dlls != null )
 			{
 				noOfDictionaryLibs = p_list_dyn_dictionaries_dlls.Count;
