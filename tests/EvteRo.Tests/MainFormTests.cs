@@ -488,6 +488,26 @@ namespace EvteRo.Tests
         }
 
         [Fact]
+        public void FaultySettingsFileWithNoBackupStillLoads()
+        {
+            string ini = UserData.GetUserIniFilePath();
+            string saved = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            Directory.CreateDirectory(Path.GetDirectoryName(ini));
+            File.WriteAllText(ini, "HotKeyModifiers=none");
+            File.Delete(UserData.GetUserBackupIniFilePath());
+            try
+            {
+                // The load fails and the box asks whether to load the backup: Yes.
+                MainFormTests.OnDialog(box => box.DialogResult = DialogResult.Yes);
+                AppSettings.GetAppSettings().Initialize();
+            }
+            finally
+            {
+                if (saved != null) File.WriteAllText(ini, saved); else File.Delete(ini);
+            }
+        }
+
+        [Fact]
         public void RunningQuanoRex20StopsTheStartWithItsMessage()
         {
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());

@@ -197,7 +197,11 @@ namespace EvteRo.Util {
 					DialogResult dialog = MessageBox.Show(msg, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 					if (DialogResult.Yes == dialog) {
 						//load backup
-						LoadIniFile(UserData.GetUserBackupIniFilePath());
+						try {
+							LoadIniFile(UserData.GetUserBackupIniFilePath());
+						} catch (Exception backupException) {
+							this.Log("Exception: " + backupException);
+						}
 					}
 				}
 			} else {
