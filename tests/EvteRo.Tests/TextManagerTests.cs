@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using EvteRo.Common.Util;
 using EvteRo.Util;
 using Xunit;
@@ -38,6 +39,27 @@ namespace EvteRo.Tests
             finally
             {
                 tm.SetLanguage(Constants.TextLanguage.EN);
+            }
+        }
+
+        [Fact]
+        public void MixedCaseIdMissingInTheLanguageFallsBackToEnglishBeforeInit()
+        {
+            FieldInfo initialized = typeof(AppSettings).GetField("p_initialized", BindingFlags.NonPublic | BindingFlags.Static);
+            object wasInitialized = initialized.GetValue(null);
+            string ini = UserData.GetUserIniFilePath();
+            string saved = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            Directory.CreateDirectory(Path.GetDirectoryName(ini));
+            File.WriteAllText(ini, "MenuLangId=sv");
+            initialized.SetValue(null, false);
+            try
+            {
+                Assert.Equal(TextManager.GetTextBeforeInit("TXT_BUTTON_CANCEL"), TextManager.GetTextBeforeInit("Txt_Button_Cancel"));
+            }
+            finally
+            {
+                initialized.SetValue(null, wasInitialized);
+                if (saved != null) File.WriteAllText(ini, saved); else File.Delete(ini);
             }
         }
     }

@@ -61,10 +61,10 @@ namespace EvteRo.Util
                 if (ret == null)
                 {
                     // A miss re-reads the whole English resource on every call; nothing from
-                    // English is cached. When English lacks the key, the upper-cased id comes back
-                    // rather than the original.
+                    // English is cached. English gives the upper-cased id back when it lacks the
+                    // key, and the original id is returned then.
                     ret = GetEnglishText(id.ToUpper());
-                    if (ret == null)
+                    if (ret == id.ToUpper())
                         ret = id;
                 }
             }
@@ -202,9 +202,8 @@ namespace EvteRo.Util
 
             string str = PrivateGetTextBeforeInit(inTextId, tx);
 
-            // The private lookup returns the upper-cased id on a miss. This test therefore detects
-            // a miss only when inTextId is already upper case.
-            if (str == inTextId)
+            // The private lookup returns the upper-cased id on a miss.
+            if (str == inTextId.ToUpper())
             {
                 //Hmm? didn't find the textid, perhaps the language isn't fully supported yet..
                 //fall back on English
