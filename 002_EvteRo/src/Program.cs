@@ -201,6 +201,7 @@ namespace EvteRo
                     // pick up after me...
                 }
             }
+            p?.Dispose();
         }
 
         /// <summary>

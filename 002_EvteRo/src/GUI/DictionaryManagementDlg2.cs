@@ -149,6 +149,7 @@ namespace EvteRo.GUI
                     }
                 }
             }
+            lKeyDlg.Dispose();
         }
 
         private void button_GetLicense_Click(object sender, EventArgs e)
@@ -206,6 +207,7 @@ namespace EvteRo.GUI
                 appSettings.UserName = addChangeUser.GetUserName();
                 textBox_UserName.Text = appSettings.UserName;
             }
+            addChangeUser.Dispose();
         }
 
         private void DictionaryManagementDlg2_Load(object sender, EventArgs e)

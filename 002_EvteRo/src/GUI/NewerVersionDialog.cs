@@ -227,6 +227,7 @@ namespace EvteRo.GUI
             myProcess.StartInfo.UseShellExecute = true;
 
             myProcess.Start();
+            myProcess.Dispose();
         }
 
         /// <summary>

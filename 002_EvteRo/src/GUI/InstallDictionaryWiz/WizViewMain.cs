@@ -113,6 +113,8 @@ namespace EvteRo.GUI.InstallDictionaryWiz
                                 MessageBoxIcon.Information);
             }
 
+            initDlg.Dispose();
+
             int viewId = 1;
             GUI.Util.InstallDictionaryWizDataModel dataModel = 
                 new EvteRo.GUI.Util.InstallDictionaryWizDataModel();
@@ -146,6 +148,7 @@ namespace EvteRo.GUI.InstallDictionaryWiz
                                 viewId = 2;
                             }
                         }
+                        view1.Dispose();
                         break;
 
                     case 2: // search box dialog
@@ -165,6 +168,7 @@ namespace EvteRo.GUI.InstallDictionaryWiz
                                 viewId = 1;
                             }
                         }
+                        view2.Dispose();
                         break;
 
                     case 3:
@@ -194,6 +198,7 @@ namespace EvteRo.GUI.InstallDictionaryWiz
                                 viewId = 1;
                             }
                         }
+                        view3.Dispose();
                         break;
 
                     case 4:
@@ -213,6 +218,7 @@ namespace EvteRo.GUI.InstallDictionaryWiz
                                 viewId = 3;
                             }
                         }
+                        view4.Dispose();
                         break;
 
                     case 5:
@@ -232,6 +238,7 @@ namespace EvteRo.GUI.InstallDictionaryWiz
                                 viewId = 4;
                             }
                         }
+                        view5.Dispose();
                         break;
 
                     case 6:
@@ -262,6 +269,7 @@ namespace EvteRo.GUI.InstallDictionaryWiz
                                 }
                             }
                         }
+                        view6.Dispose();
                         break;
                     default:
                         retry = false;
