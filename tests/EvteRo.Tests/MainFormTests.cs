@@ -377,6 +377,24 @@ namespace EvteRo.Tests
         }
 
         [Fact]
+        public void NextAndPreviousReachAOneLetterWordAtEitherEndOfTheLine()
+        {
+            InputBox box = Find<InputBox>(mf, "inputBox");
+            box.Text = "ab c";
+            foreach (string word in new[] { "ab", "c", "ab" })
+            {
+                Find<Button>(mf, "button_Next").PerformClick();
+                Assert.Equal(word, box.SelectedText);
+            }
+            box.Text = "a bc";
+            foreach (string word in new[] { "bc", "a", "bc" })
+            {
+                Find<Button>(mf, "button_Prev").PerformClick();
+                Assert.Equal(word, box.SelectedText);
+            }
+        }
+
+        [Fact]
         public void ScanRulesEditedInTheDialogAreAppliedAndKeptAcrossSaveAndLoad()
         {
             ScanRules rules = ScanRules.GetInstance();

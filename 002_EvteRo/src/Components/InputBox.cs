@@ -126,7 +126,7 @@ namespace EvteRo.Components
 
 			// Maybe there are ' ' in the content...
 			// Check " start
-			if( this.Text.Length > ix_Space + 1 )
+			if( this.Text.Length > ix_Space )
 			{
 				char firstChar = Text[ix_Space];
 				if( '\"'.Equals( firstChar ) )
@@ -220,8 +220,8 @@ namespace EvteRo.Components
 					ix_indexOfSpace--;
 				}
 			}
-			// At index 0 or less there is nothing before it, so start again from the end.
-			if( ix_indexOfSpace <= 0 ) // Check " Start
+			// Below index 0 there is nothing before it, so start again from the end.
+			if( ix_indexOfSpace < 0 ) // Check " Start
 			{
 				ix_indexOfSpace = this.Text.Length - 1;
 				if( ix_indexOfSpace < 0 )
