@@ -25,5 +25,15 @@ namespace EvteRo.Tests
             Assert.Equal("ba", rules.CorrectText("ab"));
             rules.SetScanRules("");
         }
+
+        [Fact]
+        public void RuleWithNoTextToFindIsNoRule()
+        {
+            ScanRules rules = ScanRules.GetInstance();
+            rules.SetScanRules("=x$0=o");
+            Assert.Equal("foo", rules.CorrectText("f00"));
+            Assert.Equal("0=o", rules.GetScanRulesAsString());
+            rules.SetScanRules("");
+        }
     }
 }

@@ -59,8 +59,8 @@ namespace EvteRo.Util
 
         /// <summary>
         /// Parses "in=out$in=out..." with {DOLLAR} and {EQUAL} standing for literal '$' and '='.
-        /// Any segment that does not split into exactly two parts is skipped, so "a=b=c" and empty
-        /// segments are dropped. The old list is replaced, not merged.
+        /// Any segment that does not split into exactly two parts, or has no text to find, is skipped,
+        /// so "a=b=c", "=x" and empty segments are dropped. The old list is replaced, not merged.
         /// </summary>
         public void SetScanRules(string rulesStr)
         {
@@ -70,7 +70,7 @@ namespace EvteRo.Util
             foreach (string rule in rules)
             {
                 string[] inoutStr = rule.Split(splitCharRule);
-                if (inoutStr != null && inoutStr.Length == 2)
+                if (inoutStr != null && inoutStr.Length == 2 && inoutStr[0].Length > 0)
                 {
                     string s1 = inoutStr[0];
                     string s2 = inoutStr[1];
