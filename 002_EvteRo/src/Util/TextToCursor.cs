@@ -92,6 +92,9 @@ namespace EvteRo.Util
                 case '^':
                     str = "{^}";
                     break;
+                case '~':
+                    str = "{~}";
+                    break;
                 case '\t':
                     str = "{TAB}";
                     break;
