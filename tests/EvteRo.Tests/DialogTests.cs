@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using EvteRo.Dictionaries;
@@ -114,6 +115,36 @@ namespace EvteRo.Tests
                 mngr.GetAllFlashCardStacks().RemoveAll(s => s.Name.StartsWith(name));
                 File.Delete(dir + name + ".fc1");
                 File.Delete(dir + name + "2.fc1");
+            }
+        }
+
+        [Fact]
+        public void FlashCardAdminDlgSavesAnEditedCardOnSwitchingAndEditsTheNextOneInPlace()
+        {
+            FlashCardStack stack = new FlashCardStack { Name = "DialogTest" + Guid.NewGuid().ToString("N") };
+            foreach (string word in new[] { "a", "b", "c" })
+                stack.AddFlashCard(new FlashCard { Front = word, Back = word.ToUpper() });
+            FlashCardManager.GetInstance().AddFlashCardStack(stack);
+            Func<Form, ListBox> cards = f => (ListBox)f.Controls.Find("listBox_FlashCards", true)[0];
+            try
+            {
+                Run(new FlashCardAdminDlg(stack),
+                    // a is edited and b selected: the prompt's Yes saves a, and b stays selected in the panel.
+                    f => { cards(f).SelectedIndex = 0; Type(f, "textBox_Back", "A2"); cards(f).SelectedIndex = 1; },
+                    f => { Assert.Equal(TextManager.GetInstance().GetText("TXT_FCADM_SAVE_FC_CAPTION"), f.Text); f.DialogResult = DialogResult.Yes; },
+                    f =>
+                    {
+                        Assert.Equal(1, cards(f).SelectedIndex);
+                        Assert.Equal("b", f.Controls.Find("textBox_Front", true)[0].Text);
+                        Click(f, "button_DeleteFlashCard");
+                    },
+                    f => Click(f, "button_Done"));
+                Assert.Equal(new[] { "a/A2", "c/C" }, stack.GetAllFlashCards().Select(c => c.Front + "/" + c.Back));
+            }
+            finally
+            {
+                FlashCardManager.GetInstance().GetAllFlashCardStacks().Remove(stack);
+                File.Delete(UserData.GetFlashCardStackDir() + stack.Name + ".fc1");
             }
         }
 

@@ -648,7 +648,9 @@ namespace EvteRo.GUI
                 if (DialogResult.Yes == ret)
                 {
                     this.AddFlashCardToList();
-
+                    // AddFlashCardToList deselected the list; the card being loaded is selected
+                    // again, so the panel edits it at its own index.
+                    this.listBox_FlashCards.SelectedItem = inCard;
                 }
             }
 
@@ -879,6 +881,9 @@ namespace EvteRo.GUI
         private void button_DeleteFlashCard_Click(object sender, EventArgs e)
         {
             FlashCardStack stack = p_currentStack;
+            // Unsaved edits go with the deleted card. Else the selection change below would offer
+            // to save them at the card's index, which then holds the next card or none.
+            flashCardPanel_needsSave = false;
             stack.RemoveFlashCard((FlashCard)this.listBox_FlashCards.SelectedItem);
             this.listBox_FlashCards.Items.RemoveAt(this.listBox_FlashCards.SelectedIndex);
             p_selectedFlashCardIndex = listBox_FlashCards.SelectedIndex;
