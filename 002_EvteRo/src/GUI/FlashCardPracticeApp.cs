@@ -285,6 +285,7 @@ namespace EvteRo.GUI
         private void button_FlashCardManagement_Click(object sender, EventArgs e) {
             FlashCardAdminDlg flashCardWin = new FlashCardAdminDlg();
             DialogResult result = flashCardWin.ShowDialog(this);
+            flashCardWin.Dispose();
             // Reloading only on OK keeps the current selection after a cancel. After a reload the
             // selection jumps back to the first active stack.
             if (result == DialogResult.OK)
@@ -393,8 +394,12 @@ namespace EvteRo.GUI
                  default:
                      FlashCardLearnGameForm game = new FlashCardLearnGameForm(stack , checkBox_Reverse.Checked);
                      game.ShowDialog(this);
+                     game.Dispose();
                      break;
              }
+             // A practice form shown modally is only hidden when it closes.
+             if (gameForm != null)
+                 gameForm.Dispose();
         }
 
     }
