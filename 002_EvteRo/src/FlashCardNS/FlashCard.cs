@@ -325,31 +325,32 @@ namespace EvteRo.FlashCardNS
 					nameHolder.AppendFormat("{0}{1}.fc1", UserData.GetFlashCardStackDir(), inStack.Name);
 					System.IO.FileInfo file = new System.IO.FileInfo(nameHolder.ToString());
 					System.IO.FileStream stream = file.Open(System.IO.FileMode.Create);
-					System.IO.StreamWriter writer = new System.IO.StreamWriter(stream, System.Text.Encoding.UTF8);
-
-					// This header line matches no section marker when loading, so it is ignored
-					// there.
-					writer.WriteLine("FlashCardStackV1");
-					writer.WriteLine("#FlashCardStackSectionBegin");
-					writer.WriteLine("Name=" + inStack.Name);
-					writer.WriteLine("PracticeMode=" + inStack.PracticeMode);
-					writer.WriteLine("##FlashCardsSectionBegin");
-					IList<FlashCard> cards = inStack.GetAllFlashCards();
-					foreach (FlashCard card in cards)
+					using (System.IO.StreamWriter writer = new System.IO.StreamWriter(stream, System.Text.Encoding.UTF8))
 					{
-						writer.WriteLine("###FlashCardBegin");
-						writer.WriteLine("Front=" + card.Front);
-						writer.WriteLine("Back=" + card.Back);
-						writer.WriteLine("Notes=" + card.Notes);
-						writer.WriteLine("PracticeMode=" + card.PracticeMode);
-						writer.WriteLine("Level=" + card.Level);
-						writer.WriteLine("Score=" + card.Score);
-						writer.WriteLine("###FlashCardEnd");
+						// This header line matches no section marker when loading, so it is ignored
+						// there.
+						writer.WriteLine("FlashCardStackV1");
+						writer.WriteLine("#FlashCardStackSectionBegin");
+						writer.WriteLine("Name=" + inStack.Name);
+						writer.WriteLine("PracticeMode=" + inStack.PracticeMode);
+						writer.WriteLine("##FlashCardsSectionBegin");
+						IList<FlashCard> cards = inStack.GetAllFlashCards();
+						foreach (FlashCard card in cards)
+						{
+							writer.WriteLine("###FlashCardBegin");
+							writer.WriteLine("Front=" + card.Front);
+							writer.WriteLine("Back=" + card.Back);
+							writer.WriteLine("Notes=" + card.Notes);
+							writer.WriteLine("PracticeMode=" + card.PracticeMode);
+							writer.WriteLine("Level=" + card.Level);
+							writer.WriteLine("Score=" + card.Score);
+							writer.WriteLine("###FlashCardEnd");
+						}
+						writer.WriteLine("##FlashCardsSectionEnd");
+						writer.WriteLine("#FlashCardStackSectionEnd");
+						writer.Flush();
+						writer.Close();
 					}
-					writer.WriteLine("##FlashCardsSectionEnd");
-					writer.WriteLine("#FlashCardStackSectionEnd");
-					writer.Flush();
-					writer.Close();
 				}
 				catch (Exception e)
 				{
