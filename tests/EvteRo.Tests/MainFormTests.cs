@@ -135,6 +135,45 @@ namespace EvteRo.Tests
         }
 
         [Fact]
+        public void ThumbnailsAndTheirImageFilesAreReleasedWithTheirTranslation()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "MainFormTest" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                Translation2 t = new Translation2 { RtfWord = "cat" };
+                foreach (string name in new[] { "a.png", "b.png" })
+                {
+                    string file = Path.Combine(dir, name);
+                    using (Bitmap b = new Bitmap(20, 10))
+                    {
+                        b.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+                    }
+                    t.AddTranslation("katt", new List<Translation2.RtfTranslationImageInfo> { new Translation2.RtfTranslationImageInfo { File = file } });
+                }
+                using (Translation2DisplayControl ctrl = new Translation2DisplayControl(10f, new Panel()))
+                {
+                    Control panel = Find<Control>(ctrl, "panel_RtfTranslations");
+                    ctrl.SetTranslation2Object(t);
+                    // A new font size and clearing each dispose every shown child and thumbnail image.
+                    foreach (Action change in new Action[] { () => ctrl.FontSize = 12f, () => ctrl.SetTranslation2Object(null) })
+                    {
+                        List<Control> children = panel.Controls.Cast<Control>().ToList();
+                        List<Image> images = children.OfType<Translation2DisplayControl.LocalPictureBox>().Select(p => p.Image).ToList();
+                        Assert.Equal(4, children.Count);
+                        change();
+                        Assert.All(children, c => Assert.True(c.IsDisposed));
+                        Assert.All(images, i => Assert.Throws<ArgumentException>(() => i.Width));
+                    }
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void MissShowsTheSuggestedWords()
         {
             mf.TranslateText("catt");

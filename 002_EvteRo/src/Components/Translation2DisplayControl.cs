@@ -82,6 +82,17 @@ namespace EvteRo.Components
                 this.LocalMouseClick += inMouseClick;
                 this.LocalMouseHover += inMouseHover;
             }
+
+            protected override void Dispose(bool disposing)
+            {
+                // The image was opened from its file for this thumbnail alone; disposing it
+                // closes that file.
+                if (disposing && p_pictBox.Image != null)
+                {
+                    p_pictBox.Image.Dispose();
+                }
+                base.Dispose(disposing);
+            }
         }
 
         /// <summary>
@@ -112,11 +123,11 @@ namespace EvteRo.Components
         /// </summary>
         private void HandleMouseWheel(object sender, MouseEventArgs e)
         {
-            // Integer division comes first, then the result is scaled by the user's
-            // lines-per-notch setting. With the usual 120 per notch and 3 lines, one notch up
-            // (Delta 120) gives 3, and two notches down (Delta -240) gives -6. A Delta smaller
-            // than one notch, such as 60, gives 0 and scrolls nothing.
-            int numScroll = e.Delta / SystemInformation.MouseWheelScrollDelta * SystemInformation.MouseWheelScrollLines;
+            // The Delta is scaled by the user's lines-per-notch setting before the division. With
+            // the usual 120 per notch and 3 lines, one notch up (Delta 120) gives 3, and two
+            // notches down (Delta -240) gives -6. A Delta smaller than one notch, such as 60,
+            // gives its share of the lines, here 1.
+            int numScroll = e.Delta * SystemInformation.MouseWheelScrollLines / SystemInformation.MouseWheelScrollDelta;
             if (numScroll > 0)
             {
                 for (int i = 0; i < numScroll; i++)
@@ -260,8 +271,9 @@ namespace EvteRo.Components
                 this.richTextBox_RtfWord = AddTranslationRtfTextToCtrl(this.richTextBox_RtfWord, p_translation2_obj.RtfWord);
 
                 // remove all of the items from the panel - we are going to add them up..
-                // clean up any images
-                foreach (Control c in panel_RtfTranslations.Controls)
+                // clean up any images; a copy of the list is walked, as each Dispose() removes
+                // its control from the panel
+                foreach (Control c in new System.Collections.ArrayList(panel_RtfTranslations.Controls))
                 {
                     if (c != null)
                     {
@@ -311,7 +323,7 @@ namespace EvteRo.Components
                                 if (rtfti.File != null && rtfti.File.Length > 0)
                                 {
                                     // The image keeps its file open for as long as it lives, and
-                                    // Dispose() below releases it. A missing file or an
+                                    // disposing the thumbnail releases it. A missing file or an
                                     // unsupported format throws here and ends the rebuild.
                                     Image img = Image.FromFile(rtfti.File);
                                     LocalPictureBox picBox = new LocalPictureBox();
@@ -418,13 +430,16 @@ namespace EvteRo.Components
         {
             // ShowDialog blocks until the preview closes. The timer then runs for 500 ms, and
             // while it is enabled a hover or click left over from closing the dialog does not open
-            // it again.
+            // it again. The preview shows a copy of the image, as a translation arriving while it
+            // is open disposes the thumbnail and its image.
             if (sender is LocalPictureBox && !this.timer_ImageDlgDelay.Enabled)
             {
-                ImageDisplayDlg imgDispDlg =
-                    new ImageDisplayDlg(((LocalPictureBox)sender).Image, ((LocalPictureBox)sender).ImageRtfCaption, this.p_fontSize);
-
-                imgDispDlg.ShowDialog(this);
+                using (Image img = new Bitmap(((LocalPictureBox)sender).Image))
+                using (ImageDisplayDlg imgDispDlg =
+                    new ImageDisplayDlg(img, ((LocalPictureBox)sender).ImageRtfCaption, this.p_fontSize))
+                {
+                    imgDispDlg.ShowDialog(this);
+                }
 
                 this.timer_ImageDlgDelay.Start();
             }
@@ -464,9 +479,9 @@ namespace EvteRo.Components
                     int hackedWidth = 100;
                     if (piccyTemp.Image != null && piccyTemp.Image.Width > 0)
                     {
-                        // Integer division truncates the aspect ratio before scaling: a 300×200
-                        // image gives 100 × 1 = 100, and a 250×100 image gives 100 × 2 = 200.
-                        hackedWidth = hackedHeight * (piccyTemp.Image.Width/piccyTemp.Image.Height);
+                        // Scaled before dividing, so the aspect is kept: a 300×200 image gives
+                        // 100 × 300 / 200 = 150, and a 50×200 image gives 25.
+                        hackedWidth = hackedHeight * piccyTemp.Image.Width / piccyTemp.Image.Height;
                     }
                     piccyTemp.Size = new Size(hackedWidth, hackedHeight);
                     tmpheight += hackedHeight;
@@ -569,7 +584,7 @@ namespace EvteRo.Components
 
         public void ClearObject()
         {
-            foreach (Control c in panel_RtfTranslations.Controls)
+            foreach (Control c in new System.Collections.ArrayList(panel_RtfTranslations.Controls))
             {
                 c.Dispose();
             }
@@ -594,7 +609,7 @@ namespace EvteRo.Components
             this.activeComponent = null;
 
             // dispose pictures
-            foreach (Control c in this.panel_RtfTranslations.Controls)
+            foreach (Control c in new System.Collections.ArrayList(this.panel_RtfTranslations.Controls))
             {
                 if (c is LocalPictureBox)
                 {
