@@ -23,8 +23,10 @@ namespace EvteRo.Components
          if (rtfCaption != null && rtfCaption.Length > 0)
          {
             richTextBox_Caption.Clear();
-            richTextBox_Caption.Font =
-               new System.Drawing.Font(richTextBox_Caption.Font.FontFamily, p_fontSize);
+            Font captionFont = new System.Drawing.Font(richTextBox_Caption.Font.FontFamily, p_fontSize);
+            richTextBox_Caption.Font = captionFont;
+            // The replaced font is the form's shared default; only the new one is disposed.
+            Disposed += delegate { captionFont.Dispose(); };
             // The plain-text marker makes the control emit an RTF header in the new font; the
             // caption then replaces it as raw RTF, so it must be a valid fragment.
             richTextBox_Caption.Text = "$$$TEXT$$$";
