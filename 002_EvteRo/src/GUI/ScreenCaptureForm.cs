@@ -131,7 +131,7 @@ namespace EvteRo.GUI
                 using (var gph = this.CreateGraphics())
                 {
                     // 長方形描画用のペン
-                    Pen pen = new Pen(new SolidBrush(Color.Blue), 2);
+                    Pen pen = new Pen(Color.Blue, 2);
 
                     // 背景色で塗りつぶす
                     gph.Clear(this.BackColor);
@@ -166,10 +166,12 @@ namespace EvteRo.GUI
                             // キャプチャした画像を背景として、描画する
                             gph.DrawImage(previewCapture, captureStartX, captureStartY);
                         }
+                        previewCapture.Dispose();
                     }
 
                     // その上から、長方形を描オーバーレイく
                     gph.DrawRectangle(pen, captureStartX - 1, captureStartY - 1, captureSizeX + 2, this.penHeight + 2);
+                    pen.Dispose();
                 }
             }
         }
@@ -235,13 +237,17 @@ namespace EvteRo.GUI
                                             Convert.ToInt32(resultBitmaptBlackWhite.Height * zoomRatio));
 
                                 // コピー
+                                Bitmap rawCapture = resultBitmaptBlackWhite;
                                 resultBitmaptBlackWhite = new Bitmap(resultBitmaptBlackWhite, newResultBitmapBlackWhiteSize);
+                                rawCapture.Dispose();
                             }
 
                             // Conversion runs on the enlarged image, so the thresholds see
                             // interpolated pixels. Heights below 128 were scaled to 128 with the
                             // aspect kept, e.g. a 200x32 strip becomes 800x128. A mode outside
-                            // these four leaves the enlarged color image unchanged.
+                            // these four leaves the enlarged color image unchanged. A converted
+                            // image replaces the one it came from, which is disposed.
+                            Bitmap colorCapture = resultBitmaptBlackWhite;
                             switch (this.colorMode)
                             {
                                 case ImageColorMode.BW1:
@@ -256,6 +262,10 @@ namespace EvteRo.GUI
                                 case ImageColorMode.GRAYSCALE:
                                     resultBitmaptBlackWhite = this.MakeGrayscale(resultBitmaptBlackWhite);
                                     break;
+                            }
+                            if (resultBitmaptBlackWhite != colorCapture)
+                            {
+                                colorCapture.Dispose();
                             }
                         }
 
@@ -606,8 +616,8 @@ namespace EvteRo.GUI
         private void UpdatePenSize()
         {
             // The menu lists 16, 32, 64, 128 and 256, but text typed and confirmed with Return is
-            // also applied. Text that cannot be parsed as an integer leaves the previous height in
-            // place.
+            // also applied. Text that cannot be parsed as an integer, or a height below 1, leaves
+            // the previous height in place.
             int tempSize = penHeight;
 
             // エラー抑止
@@ -615,6 +625,10 @@ namespace EvteRo.GUI
             {
                 // 値反映
                 penHeight = Convert.ToInt32(toolStripComboBox_VPenSize.Text);
+                if (penHeight < 1)
+                {
+                    penHeight = tempSize;
+                }
             }
             catch
             {
