@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using EvteRo.Dictionaries;
@@ -175,6 +176,56 @@ namespace EvteRo.Tests
             }
             Assert.True(done);
             Assert.Equal(4, shown);
+        }
+
+        [Fact]
+        public void LearnGamePlayAndResetLeaveTheRunningStackBehind()
+        {
+            string name = "DialogTest" + Guid.NewGuid().ToString("N");
+            string dir = UserData.GetFlashCardStackDir();
+            // Spelling band (level 2, score 75 to 99): the last game, so the form plays it at once.
+            FlashCardStack spell = new FlashCardStack { Name = name + "Spell" };
+            spell.AddFlashCard(new FlashCard { Front = "cat", Back = "katt", Level = 2, Score = 80, PracticeMode = true });
+            FlashCardStack fresh = new FlashCardStack { Name = name + "Fresh" };
+            fresh.AddFlashCard(new FlashCard { Front = "sun", Back = "sol", PracticeMode = true });
+            FlashCardManager mngr = FlashCardManager.GetInstance();
+            mngr.AddFlashCardStack(spell);
+            mngr.AddFlashCardStack(fresh);
+            AppSettings settings = AppSettings.GetAppSettings();
+            string lastGame = settings.FCSLastGame;
+            settings.FCSLastGame = spell.Name;
+            try
+            {
+                using (FlashCardLearnGameForm form = new FlashCardLearnGameForm())
+                {
+                    form.Show();
+                    for (DateTime end = DateTime.Now.AddSeconds(10); form.Controls.Find("SpellingUserControl", true).Length == 0 && DateTime.Now < end; )
+                        Application.DoEvents();
+                    Assert.NotEmpty(form.Controls.Find("SpellingUserControl", true));
+                    ComboBox stacks = (ComboBox)form.Controls.Find("comboBox_FlashCardStacks", true)[0];
+
+                    // Play another stack, then a wrong key: the dropped spelling round takes no key.
+                    stacks.SelectedItem = fresh;
+                    Click(form, "button_Play");
+                    Application.DoEvents();
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { new KeyPressEventArgs('x') });
+                    Assert.Equal(80, spell.GetAllFlashCards()[0].Score);
+
+                    // Rehearsing raised the fresh card's level; Reset of another stack saves it.
+                    Assert.Equal(1, fresh.GetAllFlashCards()[0].Level);
+                    stacks.SelectedItem = spell;
+                    Click(form, "button_Reset");
+                    Assert.Contains("Level=1", File.ReadAllText(dir + fresh.Name + ".fc1"));
+                }
+            }
+            finally
+            {
+                settings.FCSLastGame = lastGame;
+                mngr.GetAllFlashCardStacks().RemoveAll(s => s.Name.StartsWith(name));
+                File.Delete(dir + spell.Name + ".fc1");
+                File.Delete(dir + fresh.Name + ".fc1");
+            }
         }
 
         [Fact]

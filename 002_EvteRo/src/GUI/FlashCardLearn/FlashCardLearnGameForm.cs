@@ -175,8 +175,8 @@ namespace EvteRo.GUI.FlashCardLearn
             ctrl.NoMoreCardsHandler += new SpellingUserControl.GameEventHandler(SpellingDone);
             ctrl.SetFlashCardStack(currentStack, this.currentReverseMode, false);
             // KeyPreview is on, so the form sees key presses first and forwards them to the
-            // spelling control. SpellingDone removes this handler; without that, each new spelling
-            // round would add another one.
+            // spelling control. SpellingDone, or StartGame when a new game drops the round, removes
+            // this handler; without that, each new spelling round would add another one.
             this.KeyPress += ctrl.HandleKeyPress;
             this.panel_GameBack.Controls.Add(ctrl);
         }
@@ -476,6 +476,17 @@ namespace EvteRo.GUI.FlashCardLearn
                 // Save the outgoing stack, since currentStack is about to be replaced.
                 FlashCardManager.GetInstance().SaveFlashCardStack(currentStack);
             }
+            // The running round is dropped: a spelling control is unhooked from key presses as in
+            // SpellingDone, and disposing each control also stops its timers.
+            for (int i = this.panel_GameBack.Controls.Count - 1; i >= 0; i--)
+            {
+                Control ctrl = this.panel_GameBack.Controls[i];
+                if (ctrl is SpellingUserControl)
+                {
+                    this.KeyPress -= ((SpellingUserControl)ctrl).HandleKeyPress;
+                }
+                ctrl.Dispose();
+            }
 
             this.currentStack = (FlashCardStack)this.comboBox_FlashCardStacks.SelectedItem;
             // Reverse mode is read only here, so toggling the checkbox during a game takes effect
@@ -494,12 +505,12 @@ namespace EvteRo.GUI.FlashCardLearn
 
         private void button_Reset_Click(object sender, EventArgs e)
         {
-            // currentStack is already the selected stack when StartGame runs, so StartGame saves
-            // the reset levels at once.
-            this.currentStack = (FlashCardStack)this.comboBox_FlashCardStacks.SelectedItem;
-            if (currentStack != null)
+            // StartGame saves and unhooks the running stack before it takes the selected one; when
+            // that is the running stack, it saves the reset levels at once.
+            FlashCardStack stack = (FlashCardStack)this.comboBox_FlashCardStacks.SelectedItem;
+            if (stack != null)
             {
-                currentStack.ResetScore();
+                stack.ResetScore();
                 StartGame();
             }
         }
