@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
+using EvteRo.Components;
 using EvteRo.Dictionaries;
 using EvteRo.FlashCardNS;
 using EvteRo.GUI;
@@ -226,6 +227,31 @@ namespace EvteRo.Tests
                 File.Delete(dir + spell.Name + ".fc1");
                 File.Delete(dir + fresh.Name + ".fc1");
             }
+        }
+
+        [Fact]
+        public void LearnGameMultiplePairsTakesClicksInAGameSetWhileAPairIsShownRight()
+        {
+            // Level 2 with score below 25: the pairs band.
+            FlashCardStack stack = new FlashCardStack();
+            stack.AddFlashCard(new FlashCard { Front = "cat", Back = "katt", Level = 2, PracticeMode = true });
+            stack.AddFlashCard(new FlashCard { Front = "dog", Back = "hund", Level = 2, PracticeMode = true });
+            MultiplePairsUserControl pairs = new MultiplePairsUserControl();
+            pairs.SetFlashCardStack(stack, false, false);
+            Control fronts = pairs.Controls.Find("panel_Fronts", true)[0];
+            Control backs = pairs.Controls.Find("panel_Back", true)[0];
+            FlashCardDisplayControl front = (FlashCardDisplayControl)fronts.Controls[0];
+            pairs.CardClickedHandler(front, EventArgs.Empty);
+            foreach (FlashCardDisplayControl back in backs.Controls)
+                if (back.GetFlashCard() == front.GetFlashCard())
+                    pairs.CardClickedHandler(back, EventArgs.Empty);
+            Assert.Equal(10, front.GetFlashCard().Score);
+
+            // A new game before the right pair's timer has run.
+            pairs.SetFlashCardStack(stack, false, false);
+            front = (FlashCardDisplayControl)fronts.Controls[0];
+            pairs.CardClickedHandler(front, EventArgs.Empty);
+            Assert.True(front.IsSelected());
         }
 
         [Fact]

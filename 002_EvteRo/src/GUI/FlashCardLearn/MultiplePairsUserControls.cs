@@ -66,8 +66,9 @@ namespace EvteRo.GUI.FlashCardLearn
             bool inPracticeMode)
         {
             // Stops a pending correct-pair tick from removing controls out of the newly built
-            // panels.
+            // panels, and lets clicks in again as that tick would have.
             this.timer_CorrectPair.Stop();
+            this.blockInput = false;
 
             this.p_practiceMode = inPracticeMode;
             this.p_reverseMode = inReverseMode;
@@ -402,6 +403,8 @@ namespace EvteRo.GUI.FlashCardLearn
             blockInput = false;
             panel_Fronts.Controls.Remove(this.selCard1);
             panel_Back.Controls.Remove(this.selCard2);
+            selCard1.Dispose();
+            selCard2.Dispose();
             selCard1 = null;
             selCard2 = null;
             if(panel_Fronts.Controls.Count <= 0)
