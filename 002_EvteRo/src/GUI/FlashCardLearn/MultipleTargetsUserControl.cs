@@ -115,6 +115,9 @@ namespace EvteRo.GUI.FlashCardLearn
       /// and inserted again as an additional target cards</param>
       private void SetTargetCards(FlashCard sourceCard)
       {
+        // The last round's cards are disposed; disposing a card also takes it out of the panel.
+        for (int index = panel_Targets.Controls.Count - 1; index >= 0; index--)
+          panel_Targets.Controls[index].Dispose();
         panel_Targets.Controls.Clear();
         // get random flashcards
         IList<FlashCard> flashCardList = FlashCardManager.GetRandomOrderFlashCardList(currentStack);
