@@ -231,9 +231,7 @@ namespace EvteRo.Tests
                 using (FlashCardLearnGameForm form = new FlashCardLearnGameForm())
                 {
                     form.Show();
-                    for (DateTime end = DateTime.Now.AddSeconds(10); form.Controls.Find("SpellingUserControl", true).Length == 0 && DateTime.Now < end; )
-                        Application.DoEvents();
-                    Assert.NotEmpty(form.Controls.Find("SpellingUserControl", true));
+                    PenTests.WaitFor(() => form.Controls.Find("SpellingUserControl", true).Length > 0);
                     ComboBox stacks = (ComboBox)form.Controls.Find("comboBox_FlashCardStacks", true)[0];
 
                     // Play another stack, then a wrong key: the dropped spelling round takes no key.
