@@ -135,13 +135,9 @@ namespace EvteRo.Components
             // Hooked after InitializeComponent because the designer code does not wire
             // ContentsResized.
             richTextBox_translation.ContentsResized += new ContentsResizedEventHandler(richTextBox_translation_ContentResize);
-            // The designer fonts are replaced with the requested size and disposed; only their
-            // families are kept.
-            Font oldWordFont = richTextBox_Word.Font, oldTranslationFont = richTextBox_translation.Font;
-            richTextBox_Word.Font = new Font(richTextBox_Word.Font.FontFamily, inFontSize);
-            richTextBox_translation.Font = new Font(richTextBox_translation.Font.FontFamily, inFontSize);
-            oldWordFont.Dispose();
-            oldTranslationFont.Dispose();
+            // The designer fonts are replaced with the requested size; only their families are
+            // kept.
+            ReplaceFonts(inFontSize);
             p_fontSize = inFontSize;
         }
 
@@ -149,11 +145,7 @@ namespace EvteRo.Components
         {
             InitializeComponent();
             richTextBox_translation.ContentsResized += new ContentsResizedEventHandler(richTextBox_translation_ContentResize);
-            Font oldWordFont = richTextBox_Word.Font, oldTranslationFont = richTextBox_translation.Font;
-            richTextBox_Word.Font = new Font(richTextBox_Word.Font.FontFamily,inFontSize);
-            richTextBox_translation.Font = new Font(richTextBox_translation.Font.FontFamily, inFontSize);
-            oldWordFont.Dispose();
-            oldTranslationFont.Dispose();
+            ReplaceFonts(inFontSize);
             p_fontSize = inFontSize;
             p_orig_word = inWord;
             p_translation = inTranslation;
@@ -216,14 +208,23 @@ namespace EvteRo.Components
 
         private void UpdateFontSizeInControl()
         {
-            // Both fonts are rebuilt from the stored size and the old ones disposed, then the
-            // height is recomputed for the new line height.
+            // Both fonts are rebuilt from the stored size, then the height is recomputed for the
+            // new line height.
+            ReplaceFonts(this.FontSize);
+            this.SetHeight();
+        }
+
+        /// <summary>
+        /// Gives both text boxes a new font of this size in their own families, and disposes the
+        /// fonts they had.
+        /// </summary>
+        private void ReplaceFonts(float inFontSize)
+        {
             Font oldWordFont = richTextBox_Word.Font, oldTranslationFont = richTextBox_translation.Font;
-            this.richTextBox_Word.Font = new Font(richTextBox_Word.Font.FontFamily, this.FontSize);
-            this.richTextBox_translation.Font = new Font(richTextBox_translation.Font.FontFamily, this.FontSize);
+            this.richTextBox_Word.Font = new Font(oldWordFont.FontFamily, inFontSize);
+            this.richTextBox_translation.Font = new Font(oldTranslationFont.FontFamily, inFontSize);
             oldWordFont.Dispose();
             oldTranslationFont.Dispose();
-            this.SetHeight();
         }
 
         public void SetHeight()
