@@ -102,8 +102,8 @@ namespace EvteRo.GUI
         {
             AppSettings settings = AppSettings.GetAppSettings();
 
-            GUIComponentPool.Initialize(new TranslationDisplayControl.TranslateClickEventHandler(TranslationDisplayControl_TranslateClick),
-                new Translation2DisplayControl.Translate2TranslateEventHandler(Translation2DisplayControl_Translate),
+            GUIComponentPool.Initialize(new TranslationDisplayControl.TranslateClickEventHandler(TranslateText),
+                new Translation2DisplayControl.Translate2TranslateEventHandler(TranslateText),
                 new Translation2DisplayControl.Translate2TranslateStrDirectEventHandler(Translation2DisplayControl_TranslateStrDirect));
 
             inputBox.Font = new Font(inputBox.Font.FontFamily, settings.FontSize);
@@ -357,16 +357,6 @@ namespace EvteRo.GUI
                     ctrl.Dispose();
                 }
             }
-        }
-
-        private void TranslationDisplayControl_TranslateClick(string selectedText)
-        {
-            TranslateText(selectedText);
-        }
-
-        private void Translation2DisplayControl_Translate(string selectedText)
-        {
-            TranslateText(selectedText);
         }
 
         private void Translation2DisplayControl_TranslateStrDirect(EvteRoObj dictObj, string selectedText)
