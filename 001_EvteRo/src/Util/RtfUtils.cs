@@ -20,8 +20,7 @@ namespace EvteRo.Util
                 foreach (string item in rtfStr)
                 {
                     rb.Rtf = item;
-                    String str = rb.Text;
-                    strList.Add(str);
+                    strList.Add(rb.Text);
                 }
                 rb.Dispose();
             }
