@@ -28,7 +28,7 @@ namespace EvteRo.Dictionaries
         /// <summary>
         /// Preferred maximum number of translations returned per lookup.
         /// </summary>
-        void SetPreferredMaxNoOfTranslations(int perferredMax);
+        void SetPreferredMaxNoOfTranslations(int preferredMax);
         int GetPreferredMaxNoOfTranslations();
 
     }
