@@ -89,19 +89,18 @@ namespace EvteRo.Dictionaries
 
 			// The pattern "*DictionaryLib.dll" does not match a name ending in
 			// "DictionaryLib2.dll", so the two loaders see separate files.
-			string[] folders = Directory.GetFiles(dictionaryLanguagePackPath,
+			string[] libFiles = Directory.GetFiles(dictionaryLanguagePackPath,
 				"*DictionaryLib.dll", SearchOption.AllDirectories);
 
-			if ( folders != null && folders.Length > 0 )
+			if ( libFiles != null && libFiles.Length > 0 )
 			{
-				for( int i = 0; i < folders.Length; i++ )
+				for( int i = 0; i < libFiles.Length; i++ )
 				{
 					try
 					{
-						string directory = folders[i];
 						// LoadFrom keeps the assembly in the app domain; UnloadDynDictionaries
 						// releases the instances but the assembly stays loaded.
-						System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFrom(directory);
+						System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFrom(libFiles[i]);
 
 						// GetTypes throws when any type cannot be loaded, so one bad type skips
 						// the whole file and shows the error box.
@@ -135,7 +134,7 @@ namespace EvteRo.Dictionaries
 					}
 					catch( Exception e )
 					{
-						string libName = folders[i];
+						string libName = libFiles[i];
 						// One failing file shows a message box and loading carries on with the
 						// next file.
 						MessageBox.Show("Error while loading " + libName + ". ("+e.Message+")" , "Error");
@@ -149,17 +148,16 @@ namespace EvteRo.Dictionaries
 		{
 			string dictionaryLanguagePackPath = EvteRo.Util.UserData.GetDictionaryDataPath();
 
-			string[] folders = Directory.GetFiles(dictionaryLanguagePackPath,
+			string[] libFiles = Directory.GetFiles(dictionaryLanguagePackPath,
 				"*DictionaryLib2.dll", SearchOption.AllDirectories);
 
-			if ( folders != null && folders.Length > 0 )
+			if ( libFiles != null && libFiles.Length > 0 )
 			{
-				for( int i = 0; i < folders.Length; i++ )
+				for( int i = 0; i < libFiles.Length; i++ )
 				{
 					try
 					{
-						string directory = folders[i];
-						System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFrom(directory);
+						System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFrom(libFiles[i]);
 
 						Type[] types = assembly.GetTypes();
 						if( types != null )
@@ -200,7 +198,7 @@ namespace EvteRo.Dictionaries
 					}
 					catch( Exception e )
 					{
-						string libName = folders[i];
+						string libName = libFiles[i];
 						MessageBox.Show("Error while loading " + libName + ". ("+e.Message+")" , "Error");
 					}
 				}
