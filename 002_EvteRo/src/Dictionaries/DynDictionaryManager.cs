@@ -115,8 +115,8 @@ namespace EvteRo.Dictionaries
 									// The interface is matched by simple name only, so any
 									// interface called IDictionaryLibrary in any namespace passes
 									// this test.
-									Type ii = type.GetInterface( "IDictionaryLibrary" );
-									if ( ii != null )
+									Type libInterface = type.GetInterface( "IDictionaryLibrary" );
+									if ( libInterface != null )
 									{
 										IDictionaryLibrary dicDllInstance = (IDictionaryLibrary)assembly.CreateInstance( type.FullName, true );
 										if ( dicDllInstance != null )
@@ -167,9 +167,9 @@ namespace EvteRo.Dictionaries
 								Type type = types[j];
 								if ( type.IsClass )
 								{
-									Type ii = type.GetInterface( "IDictionaryLibrary" );
+									Type libInterface = type.GetInterface( "IDictionaryLibrary" );
 									IDictionaryLibrary dicDll = null;
-									if ( ii != null )
+									if ( libInterface != null )
 									{
 										dicDll = (IDictionaryLibrary)assembly.CreateInstance( type.FullName, true );
 										if ( dicDll != null )
@@ -182,8 +182,8 @@ namespace EvteRo.Dictionaries
 									// A class implementing both interfaces is created, initialized
 									// and listed once, as IDictionaryLibrary, the interface every
 									// GetAll method and the release ask first.
-									ii = type.GetInterface( "IDictionaryLibrary2" );
-									if ( ii != null && dicDll == null )
+									libInterface = type.GetInterface( "IDictionaryLibrary2" );
+									if ( libInterface != null && dicDll == null )
 									{
 										IDictionaryLibrary2 dicDll2 = (IDictionaryLibrary2)assembly.CreateInstance( type.FullName, true );
 										if ( dicDll2 != null )
