@@ -41,7 +41,7 @@ namespace EvteRo
             // the mutex, and extra arguments after it are ignored.
             if( (cmdLineArgs.Length == 1) || (cmdLineArgs.Length == 2 && cmdLineArgs[1] == "/normalwindow")) {
 
-                bool bFlag = false;
+                bool bMutexCreated = false;
                 // The Global\ prefix makes the mutex visible across all logon sessions, so a
                 // second copy started by another user on the same machine is also refused. The
                 // name comes from the assembly name, so renaming the assembly changes which copies
@@ -49,9 +49,9 @@ namespace EvteRo
                 string mutexName = @"Global\" + Assembly.GetExecutingAssembly().GetName().Name;
                 try
                 {
-                    // bFlag is true only when this call created the mutex. The mutex is kept in a
-                    // static field so it stays referenced and owned for the whole run.
-                    mutex = new Mutex(true, mutexName, out bFlag);
+                    // bMutexCreated is true only when this call created the mutex. The mutex is kept
+                    // in a static field so it stays referenced and owned for the whole run.
+                    mutex = new Mutex(true, mutexName, out bMutexCreated);
                 }
                 catch (Exception)
                 {
@@ -64,30 +64,30 @@ namespace EvteRo
                     String caption = TextManager.GetTextBeforeInit("TXT_ERR_MSG_CAPTION");
                     MessageBox.Show(msg, caption); 
                     // Application.Exit here does not end Main, because no message loop is running
-                    // yet. Startup is skipped only because bFlag stays false and blocks the branch
-                    // below.
+                    // yet. Startup is skipped only because bMutexCreated stays false and blocks the
+                    // branch below.
                     Application.Exit();
                 }
 
-                bool bFlag2 = true;
+                bool bNoQuanoRex20Running = true;
                 // The process name is given without ".exe". Any running process with this name
                 // blocks startup, whatever session it belongs to.
                 Process[] c10Process = Process.GetProcessesByName("QuanoRex20");
                 if (c10Process != null && c10Process.Length > 0)
                 {
-                    bFlag2 = false;
+                    bNoQuanoRex20Running = false;
                     String msg = TextManager.GetTextBeforeInit("TXT_ERR_MSG_QUANOREX20_ALREADY_IN_USE");
                     String caption = TextManager.GetTextBeforeInit("TXT_ERR_MSG_CAPTION");
                     MessageBox.Show(msg, caption);
-                    // As above, Main goes on past this call. The actual stop is bFlag2 being
-                    // false.
+                    // As above, Main goes on past this call. The actual stop is bNoQuanoRex20Running
+                    // being false.
                     Application.Exit();
                 }
 
 
-                if (bFlag)
+                if (bMutexCreated)
                 {
-                    if (bFlag2)
+                    if (bNoQuanoRex20Running)
                     {
                         ThreadExceptionHandler h = new ThreadExceptionHandler();
                         Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(h.ApplicationThreadException);
