@@ -72,8 +72,8 @@ namespace EvteRo
                 bool bNoQuanoRex20Running = true;
                 // The process name is given without ".exe". Any running process with this name
                 // blocks startup, whatever session it belongs to.
-                Process[] c10Process = Process.GetProcessesByName("QuanoRex20");
-                if (c10Process != null && c10Process.Length > 0)
+                Process[] quanoRex20Processes = Process.GetProcessesByName("QuanoRex20");
+                if (quanoRex20Processes != null && quanoRex20Processes.Length > 0)
                 {
                     bNoQuanoRex20Running = false;
                     String msg = TextManager.GetTextBeforeInit("TXT_ERR_MSG_QUANOREX20_ALREADY_IN_USE");
@@ -104,8 +104,8 @@ namespace EvteRo
                         {
                             TextManager tm = TextManager.GetInstance();
                             String txt = tm.GetText("TXT_Q_INSTALL_PROX");
-                            String tit = tm.GetText("TXT_Q_INSTALL_PROX_CAPTION");
-                            DialogResult res = MessageBox.Show(txt, tit, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                            String caption = tm.GetText("TXT_Q_INSTALL_PROX_CAPTION");
+                            DialogResult res = MessageBox.Show(txt, caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                             if (res == DialogResult.Yes)
                             {
                                 InstallProximityDictionaries();
@@ -325,8 +325,8 @@ namespace EvteRo
                 string debugPath = UserData.GetDebugFilePath();
                 // File.CreateText truncates the debug file, so each start replaces the previous
                 // log.
-                TextWriterTraceListener ttl = new TextWriterTraceListener(File.CreateText(debugPath));
-                Trace.Listeners.Add(ttl);
+                TextWriterTraceListener traceListener = new TextWriterTraceListener(File.CreateText(debugPath));
+                Trace.Listeners.Add(traceListener);
                 Trace.WriteLine("Start date/time: " + DateTime.Now.ToString("yyyy-MM-dd, HH:mm:ss"));
                 Trace.WriteLine("C Dictionary version: " + Application.ProductVersion);
             } 
