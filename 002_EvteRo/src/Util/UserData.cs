@@ -85,11 +85,11 @@ namespace EvteRo.Util
 			}
 			cachedCommonAppDataPath = Application.CommonAppDataPath;
 
-			string[] userCommonDataComponents = cachedCommonAppDataPath.Split(Path.DirectorySeparatorChar);
+			string[] commonAppDataComponents = cachedCommonAppDataPath.Split(Path.DirectorySeparatorChar);
 			string sep = Char.ToString(Path.DirectorySeparatorChar);
-			if (userCommonDataComponents.Length > 3)
+			if (commonAppDataComponents.Length > 3)
 			{
-				cachedCommonAppDataPath = string.Join(sep, userCommonDataComponents, 0, userCommonDataComponents.Length - 1);
+				cachedCommonAppDataPath = string.Join(sep, commonAppDataComponents, 0, commonAppDataComponents.Length - 1);
 			}
 			cachedCommonAppDataPath = cachedCommonAppDataPath + Path.DirectorySeparatorChar;
 			return cachedCommonAppDataPath;
