@@ -32,8 +32,7 @@ namespace EvteRo
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(true);
 
-            string userAppData = UserData.GetDictionaryDataPath();
-            Directory.CreateDirectory(userAppData);
+            Directory.CreateDirectory(UserData.GetDictionaryDataPath());
 
             String[] cmdLineArgs = System.Environment.GetCommandLineArgs();
             // Only "no arguments" or a single "/normalwindow" gets the single-instance check and
