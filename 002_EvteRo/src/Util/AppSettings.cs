@@ -18,7 +18,7 @@ namespace EvteRo.Util {
      * singleton.
      */
 	class AppSettings {
-		private nint p_hWnd = IntPtr.Zero;
+		private IntPtr p_hWnd = IntPtr.Zero;
 		private bool p_hotkeyregistered = false;
 		private int p_id = 0;
 
@@ -853,7 +853,7 @@ namespace EvteRo.Util {
 			return lang;
 		}
 
-		public void InitializeHotKey(nint hWnd, int id) {        
+		public void InitializeHotKey(IntPtr hWnd, int id) {        
 			// Must run before RegisterHotKey or UnregisterHotKey, which otherwise use a zero
 			// handle and id 0.
 			p_hWnd = hWnd;
