@@ -219,7 +219,7 @@ namespace EvteRo.Util {
 
 		public void SaveSettings() {
 			System.IO.FileInfo fileInfo = null;
-			System.IO.FileStream reader = null;
+			System.IO.FileStream stream = null;
 			System.IO.StreamWriter writer = null;
 			String var = null;
 			
@@ -240,8 +240,8 @@ namespace EvteRo.Util {
 
                 // FileMode.Create truncates an existing file, so if writing fails part way the
                 // main file is left short and only the backup keeps the full set.
-                reader = fileInfo.Open(System.IO.FileMode.Create);
-                writer = new System.IO.StreamWriter(reader, Encoding.UTF8);
+                stream = fileInfo.Open(System.IO.FileMode.Create);
+                writer = new System.IO.StreamWriter(stream, Encoding.UTF8);
 
 				
 				try {
