@@ -589,10 +589,10 @@ namespace EvteRo.Util {
 
 		private void SetUseHotKey(String value) {
 			if (value != null) {
-                String ucv = value.ToLower();
+                String lowerValue = value.ToLower();
 				// Only "true" or "1", in any case, turn this on; the value is not trimmed, so "
 				// true" counts as false. Null leaves it unchanged.
-				if (ucv.Equals("true") || ucv.Equals("1")) {
+				if (lowerValue.Equals("true") || lowerValue.Equals("1")) {
 					this.useHotkey = true;
 				} else {
 					this.useHotkey = false;
@@ -602,8 +602,8 @@ namespace EvteRo.Util {
 
 		private void SetHotKeyAutoCopy(String value) {
 			if (value != null) {
-				String ucv = value.ToLower();
-				if (ucv.Equals("true") || ucv.Equals("1")) {
+				String lowerValue = value.ToLower();
+				if (lowerValue.Equals("true") || lowerValue.Equals("1")) {
 					this.hotKeyAutoCopy = true;
 				} else {
 					this.hotKeyAutoCopy = false;
@@ -694,8 +694,8 @@ namespace EvteRo.Util {
 
 		private void SetSound(String value) {
 			if (value != null) {
-				String ucv = value.ToLower();
-				if (ucv.Equals("true") || ucv.Equals("1")) {
+				String lowerValue = value.ToLower();
+				if (lowerValue.Equals("true") || lowerValue.Equals("1")) {
 					this.PlaySound = true;
 				} else {
 					this.PlaySound = false;
@@ -713,8 +713,8 @@ namespace EvteRo.Util {
 
 		private void SetFlashCardShowScore(String value) {
 			if (value != null) {
-				String ucv = value.ToLower();
-				if (ucv.Equals("true") || ucv.Equals("1")) {
+				String lowerValue = value.ToLower();
+				if (lowerValue.Equals("true") || lowerValue.Equals("1")) {
 					this.FlashCardShowScore = true;
 				} else {
 					this.FlashCardShowScore = false;
@@ -732,8 +732,8 @@ namespace EvteRo.Util {
 
 		private void SetFlashCardStackLastGameReverseMode(String value) {
 			if (value != null) {
-				String ucv = value.ToLower();
-				if (ucv.Equals("true") || ucv.Equals("1")) {
+				String lowerValue = value.ToLower();
+				if (lowerValue.Equals("true") || lowerValue.Equals("1")) {
 					this.FCSLastGameReverseMode = true;
 				} else {
 					this.FCSLastGameReverseMode = false;
@@ -747,8 +747,8 @@ namespace EvteRo.Util {
 		/// </summary>
 		private void SetMenuLangId(String value) {
 			if (value != null) {
-				String ucv = value.ToLower();
-				switch (ucv) {
+				String lowerValue = value.ToLower();
+				switch (lowerValue) {
 					case "sv":
 						this.MenuLangId = Constants.TextLanguage.SV;
 						break;
@@ -774,8 +774,8 @@ namespace EvteRo.Util {
 
 		private void SetCheckForNewerVersion(String value) {
 			if (value != null) {
-				String ucv = value.ToLower();
-				if (ucv.Equals("true") || ucv.Equals("1")) {
+				String lowerValue = value.ToLower();
+				if (lowerValue.Equals("true") || lowerValue.Equals("1")) {
 					this.CheckForNewerVersion = true;
 				} else {
 					this.CheckForNewerVersion = false;
