@@ -860,8 +860,8 @@ namespace EvteRo.Util {
 			p_id = id;
 		}
 
-		public bool RegisterHotKey(int fsModifiers, Keys vlc) {        
-			p_hotkeyregistered = User32.RegisterHotKey(p_hWnd, p_id, fsModifiers, vlc);
+		public bool RegisterHotKey(int fsModifiers, Keys vk) {        
+			p_hotkeyregistered = User32.RegisterHotKey(p_hWnd, p_id, fsModifiers, vk);
 			return p_hotkeyregistered;
 		}
 
