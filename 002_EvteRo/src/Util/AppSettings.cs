@@ -30,7 +30,7 @@ namespace EvteRo.Util {
 		private bool flashCardShowScore = false;
 		private bool useHotkey = false;
 		private Keys hotkey = Keys.D;
-		private int hotkeyModifiers = 6;
+		private int hotkeyModifiers = (int)(KeyModifiers.Control | KeyModifiers.Shift);
 		private bool hotKeyAutoCopy = false;
 		private bool enableDebugOutput = false;
 		private StartUpMode appStartUpMode = StartUpMode.NORMAL;
