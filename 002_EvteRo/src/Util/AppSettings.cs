@@ -441,11 +441,11 @@ namespace EvteRo.Util {
 		public String GetDictionariesOrderStr() {
 			String str = "";
 			EvteRoManager dmgr = EvteRoManager.GetInstance();
-			IList<EvteRoKey> activeList = dmgr.GetDictionariesOrder();
+			IList<EvteRoKey> orderList = dmgr.GetDictionariesOrder();
 			// Despite its name the flag is true after the first item, so no '$' comes before the
 			// first key.
 			bool first = false;
-			foreach (EvteRoKey obj in activeList) {
+			foreach (EvteRoKey obj in orderList) {
 				if (first) {
 					str += "$";
 				} else {
