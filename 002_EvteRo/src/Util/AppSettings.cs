@@ -747,8 +747,7 @@ namespace EvteRo.Util {
 		/// </summary>
 		private void SetMenuLangId(String value) {
 			if (value != null) {
-				String lowerValue = value.ToLower();
-				switch (lowerValue) {
+				switch (value.ToLower()) {
 					case "sv":
 						this.MenuLangId = Constants.TextLanguage.SV;
 						break;
