@@ -18,7 +18,7 @@ namespace EvteRo.GUI.Util {
             Translation2DisplayControl = 2
         }
 
-        private static bool _initalized = false;
+        private static bool _initialized = false;
         private static GUIComponentPool instance = new GUIComponentPool();
 
         List<DictionaryDisplayControl> availableDictionaryCtrls = new List<DictionaryDisplayControl>();
@@ -53,7 +53,7 @@ namespace EvteRo.GUI.Util {
 
           // Set even when every handler is null, so GetInstance then succeeds and controls are
           // built without translate handlers.
-          _initalized = true;
+          _initialized = true;
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace EvteRo.GUI.Util {
         internal static GUIComponentPool GetInstance()
         {
             // Callers must run Initialize first; until then every pool lookup throws.
-            if (!_initalized) {
+            if (!_initialized) {
                 throw new WelvaFenException("GUIComponentPool not initalized");
             }
 
