@@ -13,7 +13,7 @@ namespace EvteRo.GUI.Util {
         private string p_country;
         private string p_name;
         private string p_company;
-        private string p_adress;
+        private string p_address;
         private string p_zip;
         private string p_city;
         private string p_phone;
@@ -112,15 +112,15 @@ namespace EvteRo.GUI.Util {
         }
 
         /// <summary>
-        /// Adress of user
+        /// Address of user
         /// </summary>
         public string Adress
         {
             get {
-                return p_adress;
+                return p_address;
             }
             set {
-                p_adress = value;
+                p_address = value;
             }
         }
 
