@@ -189,8 +189,7 @@ namespace EvteRo.Util
         }
         private String GetEnglishText(string inTextId)
         {
-            string ret = PrivateGetTextBeforeInit(inTextId, TextLanguage.EN);
-            return ret;
+            return PrivateGetTextBeforeInit(inTextId, TextLanguage.EN);
         }
         /// <summary>
         /// Before the app is initialized, we cannot rely on any objects within the EvteRo application.
@@ -198,9 +197,7 @@ namespace EvteRo.Util
         /// </summary>
         public static string GetTextBeforeInit(string inTextId)
         {
-            TextLanguage tx = AppSettings.GetLangIdBeforeInit();
-
-            string str = PrivateGetTextBeforeInit(inTextId, tx);
+            string str = PrivateGetTextBeforeInit(inTextId, AppSettings.GetLangIdBeforeInit());
 
             // The private lookup returns the upper-cased id on a miss.
             if (str == inTextId.ToUpper())
