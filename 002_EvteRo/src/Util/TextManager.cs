@@ -165,16 +165,16 @@ namespace EvteRo.Util
                 // key, so a built-in text always wins over a dictionary text with the same id.
                 IList<UIText> list = DynDictionaryManager.GetInstance().GetAllTexts(currentLang);
 
-                foreach (UIText g in list)
+                foreach (UIText uiText in list)
                 {
                     try
                     {
-                        textCache.Add(g.TextId.ToUpper(), g.Text);
+                        textCache.Add(uiText.TextId.ToUpper(), uiText.Text);
                     }
                     catch
                     {
                         if (AppSettings.GetAppSettings().EnableDebugOutput)
-                            System.Diagnostics.Trace.WriteLine("Duplicate textid found, ignoring (textid=" + g.TextId + ")", "TextManager");
+                            System.Diagnostics.Trace.WriteLine("Duplicate textid found, ignoring (textid=" + uiText.TextId + ")", "TextManager");
                     }
                 }
 
@@ -295,20 +295,20 @@ namespace EvteRo.Util
 
                     // There is no break in this loop, so the last matching dictionary text wins
                     // here. ReloadLangCache keeps the first one instead.
-                    foreach (UIText g in list)
+                    foreach (UIText uiText in list)
                     {
                         try
                         {
-                            if (g.TextId.ToUpper() == inTextId)
+                            if (uiText.TextId.ToUpper() == inTextId)
                             {
-                                value = g.Text;
+                                value = uiText.Text;
                                 foundInStaticResource = true;
                             }
                         }
                         catch
                         {
                             if (AppSettings.GetAppSettings().EnableDebugOutput)
-                                System.Diagnostics.Trace.WriteLine("Duplicate textid found, ignoring (textid=" + g.TextId + ")", "TextManager");
+                                System.Diagnostics.Trace.WriteLine("Duplicate textid found, ignoring (textid=" + uiText.TextId + ")", "TextManager");
                         }
                     }
                 }
