@@ -65,7 +65,6 @@ namespace EvteRo.Util
         public void SetScanRules(string rulesStr)
         {
             IList<ScanRule> ruleList = new List<ScanRule>();
-            int i = 0;
             string[] rules = rulesStr.Split(splitChar);
             foreach (string rule in rules)
             {
@@ -83,7 +82,6 @@ namespace EvteRo.Util
                     
                     ruleList.Add(new ScanRule(s1, s2));
                 }
-                ++i;
             }
             // The new list is built first and then swapped in with a single assignment, so a
             // reader never sees a half-filled list.
