@@ -106,9 +106,9 @@ namespace EvteRo.Util
                 if (s1.Contains("=")) s1 = s1.Replace("=", "{EQUAL}");
                 if (s2.Contains("=")) s2 = s2.Replace("=", "{EQUAL}");
 
-                if (write) sb.Append("$");
+                if (write) sb.Append(splitCharStr);
                 sb.Append(s1);
-                sb.Append("=");
+                sb.Append(splitCharRuleStr);
                 sb.Append(s2);
                 write = true;
             }
