@@ -78,9 +78,7 @@ namespace EvteRo.Util
 	    
 	    IList<string> parameterList = new List<string>();
 	    
-            string param = "chk=" + GenerateChkParameter(null);
-	    
-	    parameterList.Add(param);
+	    parameterList.Add("chk=" + GenerateChkParameter(null));
 	    
 	    XmlDocument resultDoc = PostWebRequest(webPage, parameterList);
 	    
