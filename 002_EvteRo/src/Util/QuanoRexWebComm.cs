@@ -33,12 +33,12 @@ namespace EvteRo.Util
 	internal enum VoucherStatus {INVALID = 0, OK_NOT_USED = 1, OK_USED = 2 };
 
         /// 
-        /// The async event of DowloadFileCompleted is forwarded via this event
+        /// The async event of DownloadFileCompleted is forwarded via this event
         /// 
         public event AsyncCompletedEventHandler DownloadFileCompleted;
 
         /// 
-        /// The async event of DowloadProgressChanged is forwarded via this event
+        /// The async event of DownloadProgressChanged is forwarded via this event
         /// 
         public event DownloadProgressChangedEventHandler DownloadProgressChanged;
 
