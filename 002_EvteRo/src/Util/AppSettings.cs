@@ -18,7 +18,7 @@ namespace EvteRo.Util {
      * singleton.
      */
 	class AppSettings {
-		private nint p_hWnd = IntPtr.Zero;
+		private IntPtr p_hWnd = IntPtr.Zero;
 		private bool p_hotkeyregistered = false;
 		private int p_id = 0;
 
@@ -30,7 +30,7 @@ namespace EvteRo.Util {
 		private bool flashCardShowScore = false;
 		private bool useHotkey = false;
 		private Keys hotkey = Keys.D;
-		private int hotkeyModifiers = 6;
+		private int hotkeyModifiers = (int)(KeyModifiers.Control | KeyModifiers.Shift);
 		private bool hotKeyAutoCopy = false;
 		private bool enableDebugOutput = false;
 		private StartUpMode appStartUpMode = StartUpMode.NORMAL;
@@ -219,7 +219,7 @@ namespace EvteRo.Util {
 
 		public void SaveSettings() {
 			System.IO.FileInfo fileInfo = null;
-			System.IO.FileStream reader = null;
+			System.IO.FileStream stream = null;
 			System.IO.StreamWriter writer = null;
 			String var = null;
 			
@@ -240,8 +240,8 @@ namespace EvteRo.Util {
 
                 // FileMode.Create truncates an existing file, so if writing fails part way the
                 // main file is left short and only the backup keeps the full set.
-                reader = fileInfo.Open(System.IO.FileMode.Create);
-                writer = new System.IO.StreamWriter(reader, Encoding.UTF8);
+                stream = fileInfo.Open(System.IO.FileMode.Create);
+                writer = new System.IO.StreamWriter(stream, Encoding.UTF8);
 
 				
 				try {
@@ -441,11 +441,11 @@ namespace EvteRo.Util {
 		public String GetDictionariesOrderStr() {
 			String str = "";
 			EvteRoManager dmgr = EvteRoManager.GetInstance();
-			IList<EvteRoKey> activeList = dmgr.GetDictionariesOrder();
+			IList<EvteRoKey> orderList = dmgr.GetDictionariesOrder();
 			// Despite its name the flag is true after the first item, so no '$' comes before the
 			// first key.
 			bool first = false;
-			foreach (EvteRoKey obj in activeList) {
+			foreach (EvteRoKey obj in orderList) {
 				if (first) {
 					str += "$";
 				} else {
@@ -589,10 +589,10 @@ namespace EvteRo.Util {
 
 		private void SetUseHotKey(String value) {
 			if (value != null) {
-                String ucv = value.ToLower();
+                String lowerValue = value.ToLower();
 				// Only "true" or "1", in any case, turn this on; the value is not trimmed, so "
 				// true" counts as false. Null leaves it unchanged.
-				if (ucv.Equals("true") || ucv.Equals("1")) {
+				if (lowerValue.Equals("true") || lowerValue.Equals("1")) {
 					this.useHotkey = true;
 				} else {
 					this.useHotkey = false;
@@ -602,8 +602,8 @@ namespace EvteRo.Util {
 
 		private void SetHotKeyAutoCopy(String value) {
 			if (value != null) {
-				String ucv = value.ToLower();
-				if (ucv.Equals("true") || ucv.Equals("1")) {
+				String lowerValue = value.ToLower();
+				if (lowerValue.Equals("true") || lowerValue.Equals("1")) {
 					this.hotKeyAutoCopy = true;
 				} else {
 					this.hotKeyAutoCopy = false;
@@ -694,8 +694,8 @@ namespace EvteRo.Util {
 
 		private void SetSound(String value) {
 			if (value != null) {
-				String ucv = value.ToLower();
-				if (ucv.Equals("true") || ucv.Equals("1")) {
+				String lowerValue = value.ToLower();
+				if (lowerValue.Equals("true") || lowerValue.Equals("1")) {
 					this.PlaySound = true;
 				} else {
 					this.PlaySound = false;
@@ -713,8 +713,8 @@ namespace EvteRo.Util {
 
 		private void SetFlashCardShowScore(String value) {
 			if (value != null) {
-				String ucv = value.ToLower();
-				if (ucv.Equals("true") || ucv.Equals("1")) {
+				String lowerValue = value.ToLower();
+				if (lowerValue.Equals("true") || lowerValue.Equals("1")) {
 					this.FlashCardShowScore = true;
 				} else {
 					this.FlashCardShowScore = false;
@@ -732,8 +732,8 @@ namespace EvteRo.Util {
 
 		private void SetFlashCardStackLastGameReverseMode(String value) {
 			if (value != null) {
-				String ucv = value.ToLower();
-				if (ucv.Equals("true") || ucv.Equals("1")) {
+				String lowerValue = value.ToLower();
+				if (lowerValue.Equals("true") || lowerValue.Equals("1")) {
 					this.FCSLastGameReverseMode = true;
 				} else {
 					this.FCSLastGameReverseMode = false;
@@ -747,8 +747,7 @@ namespace EvteRo.Util {
 		/// </summary>
 		private void SetMenuLangId(String value) {
 			if (value != null) {
-				String ucv = value.ToLower();
-				switch (ucv) {
+				switch (value.ToLower()) {
 					case "sv":
 						this.MenuLangId = Constants.TextLanguage.SV;
 						break;
@@ -774,8 +773,8 @@ namespace EvteRo.Util {
 
 		private void SetCheckForNewerVersion(String value) {
 			if (value != null) {
-				String ucv = value.ToLower();
-				if (ucv.Equals("true") || ucv.Equals("1")) {
+				String lowerValue = value.ToLower();
+				if (lowerValue.Equals("true") || lowerValue.Equals("1")) {
 					this.CheckForNewerVersion = true;
 				} else {
 					this.CheckForNewerVersion = false;
@@ -853,15 +852,15 @@ namespace EvteRo.Util {
 			return lang;
 		}
 
-		public void InitializeHotKey(nint hWnd, int id) {        
+		public void InitializeHotKey(IntPtr hWnd, int id) {        
 			// Must run before RegisterHotKey or UnregisterHotKey, which otherwise use a zero
 			// handle and id 0.
 			p_hWnd = hWnd;
 			p_id = id;
 		}
 
-		public bool RegisterHotKey(int fsModifiers, Keys vlc) {        
-			p_hotkeyregistered = User32.RegisterHotKey(p_hWnd, p_id, fsModifiers, vlc);
+		public bool RegisterHotKey(int fsModifiers, Keys vk) {        
+			p_hotkeyregistered = User32.RegisterHotKey(p_hWnd, p_id, fsModifiers, vk);
 			return p_hotkeyregistered;
 		}
 

@@ -65,7 +65,6 @@ namespace EvteRo.Util
         public void SetScanRules(string rulesStr)
         {
             IList<ScanRule> ruleList = new List<ScanRule>();
-            int i = 0;
             string[] rules = rulesStr.Split(splitChar);
             foreach (string rule in rules)
             {
@@ -83,7 +82,6 @@ namespace EvteRo.Util
                     
                     ruleList.Add(new ScanRule(s1, s2));
                 }
-                ++i;
             }
             // The new list is built first and then swapped in with a single assignment, so a
             // reader never sees a half-filled list.
@@ -108,9 +106,9 @@ namespace EvteRo.Util
                 if (s1.Contains("=")) s1 = s1.Replace("=", "{EQUAL}");
                 if (s2.Contains("=")) s2 = s2.Replace("=", "{EQUAL}");
 
-                if (write) sb.Append("$");
+                if (write) sb.Append(splitCharStr);
                 sb.Append(s1);
-                sb.Append("=");
+                sb.Append(splitCharRuleStr);
                 sb.Append(s2);
                 write = true;
             }

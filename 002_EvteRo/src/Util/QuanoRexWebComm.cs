@@ -33,12 +33,12 @@ namespace EvteRo.Util
 	internal enum VoucherStatus {INVALID = 0, OK_NOT_USED = 1, OK_USED = 2 };
 
         /// 
-        /// The async event of DowloadFileCompleted is forwarded via this event
+        /// The async event of DownloadFileCompleted is forwarded via this event
         /// 
         public event AsyncCompletedEventHandler DownloadFileCompleted;
 
         /// 
-        /// The async event of DowloadProgressChanged is forwarded via this event
+        /// The async event of DownloadProgressChanged is forwarded via this event
         /// 
         public event DownloadProgressChangedEventHandler DownloadProgressChanged;
 
@@ -78,9 +78,7 @@ namespace EvteRo.Util
 	    
 	    IList<string> parameterList = new List<string>();
 	    
-            string param = "chk=" + GenerateChkParameter(null);
-	    
-	    parameterList.Add(param);
+	    parameterList.Add("chk=" + GenerateChkParameter(null));
 	    
 	    XmlDocument resultDoc = PostWebRequest(webPage, parameterList);
 	    
