@@ -474,17 +474,17 @@ namespace EvteRo.Components
                 else if (c is LocalPictureBox)
                 {
                     //Hack fix because LocalPictureBox isn't returning its current height and width correctly
-                    LocalPictureBox piccyTemp = c as LocalPictureBox;
-                    int hackedHeight = this.thumbImgHeight;
-                    int hackedWidth = 100;
-                    if (piccyTemp.Image != null && piccyTemp.Image.Width > 0)
+                    LocalPictureBox pictureBox = c as LocalPictureBox;
+                    int thumbHeight = this.thumbImgHeight;
+                    int thumbWidth = 100;
+                    if (pictureBox.Image != null && pictureBox.Image.Width > 0)
                     {
                         // Scaled before dividing, so the aspect is kept: a 300×200 image gives
                         // 100 × 300 / 200 = 150, and a 50×200 image gives 25.
-                        hackedWidth = hackedHeight * piccyTemp.Image.Width / piccyTemp.Image.Height;
+                        thumbWidth = thumbHeight * pictureBox.Image.Width / pictureBox.Image.Height;
                     }
-                    piccyTemp.Size = new Size(hackedWidth, hackedHeight);
-                    tmpheight += hackedHeight;
+                    pictureBox.Size = new Size(thumbWidth, thumbHeight);
+                    tmpheight += thumbHeight;
                 }
                 else
                 {
