@@ -294,7 +294,7 @@ namespace EvteRo.Components
                             // reverse order of image panel additions so that the order displays correctly
                             for(int i = translation2_RtfTranslationItem.ImgInfoList.Count - 1; i >= 0; i--)
                             {
-                                Translation2.RtfTranslationImageInfo rtfti = (Translation2.RtfTranslationImageInfo)translation2_RtfTranslationItem.ImgInfoList[i];
+                                Translation2.RtfTranslationImageInfo rtfti = translation2_RtfTranslationItem.ImgInfoList[i];
 
                                 if (rtfti.RtfCaption != null && rtfti.RtfCaption.Length > 0)
                                 {
