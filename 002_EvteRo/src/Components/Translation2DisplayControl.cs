@@ -709,8 +709,7 @@ namespace EvteRo.Components
                 {
                     EvteRoObj tmpDictObj = curDictObjList[n];
                     String tmpDictName = tmpDictObj.GetName();
-                    LocalToolStripMenuItem tmpLoctsmi = new LocalToolStripMenuItem(tmpDictObj, new EventHandler(this.ToolStripMenuItem_Click));
-                    stripItemItems[n] = tmpLoctsmi;
+                    stripItemItems[n] = new LocalToolStripMenuItem(tmpDictObj, new EventHandler(this.ToolStripMenuItem_Click));
                 }
                 this.toolStripMenuItem_LookupInDictinoary.DropDownItems.AddRange(stripItemItems);
                 this.toolStripMenuItem_LookupInDictinoary.Enabled = true;
@@ -824,8 +823,7 @@ namespace EvteRo.Components
                     selectedText = selectedText.Trim();
                 }
 
-                EvteRoObj dictionaryObj = localToolStripMenuItem.dictionaryObj;
-                this.translate2StrDirectHandler.Invoke(dictionaryObj, selectedText);
+                this.translate2StrDirectHandler.Invoke(localToolStripMenuItem.dictionaryObj, selectedText);
             }
             activeComponent = null;
         }
