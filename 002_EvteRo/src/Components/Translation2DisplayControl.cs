@@ -692,11 +692,11 @@ namespace EvteRo.Components
             // The dictionary submenu is rebuilt on every right-click from the dictionaries with a
             // valid license, in the order returned. The texts come from TextManager each time,
             // replacing the designer's "---" placeholders.
-            this.toolStripMenuItem_LookupInDictinoary.DropDownItems.Clear();
+            this.toolStripMenuItem_LookupInDictionary.DropDownItems.Clear();
             TextManager tmgr = TextManager.GetInstance();
             this.toolStripMenuItem_CopyToClipboard.Text = tmgr.GetText("TXT_TRANS2CTRL_LOOKUP_MNU_COPYTOCLIPBOARD");
             this.toolStripMenuItem_Lookup.Text = tmgr.GetText("TXT_TRANS2CTRL_LOOKUP_MNU_LOOKUP");
-            this.toolStripMenuItem_LookupInDictinoary.Text = tmgr.GetText("TXT_TRANS2CTRL_LOOKUP_MNU_LOOKUP_INDICTIONARY");
+            this.toolStripMenuItem_LookupInDictionary.Text = tmgr.GetText("TXT_TRANS2CTRL_LOOKUP_MNU_LOOKUP_INDICTIONARY");
 
             // Looking up in another dictionary is offered only when there is a non-empty
             // selection; copy and lookup fall back to the whole text.
@@ -711,12 +711,12 @@ namespace EvteRo.Components
                     String tmpDictName = tmpDictObj.GetName();
                     stripItemItems[n] = new LocalToolStripMenuItem(tmpDictObj, new EventHandler(this.ToolStripMenuItem_Click));
                 }
-                this.toolStripMenuItem_LookupInDictinoary.DropDownItems.AddRange(stripItemItems);
-                this.toolStripMenuItem_LookupInDictinoary.Enabled = true;
+                this.toolStripMenuItem_LookupInDictionary.DropDownItems.AddRange(stripItemItems);
+                this.toolStripMenuItem_LookupInDictionary.Enabled = true;
             }
             else
             {
-                this.toolStripMenuItem_LookupInDictinoary.Enabled = false;
+                this.toolStripMenuItem_LookupInDictionary.Enabled = false;
             }
 
             // Remembered for the menu item handlers, which cast it to RichTextBox and clear it
@@ -877,7 +877,7 @@ namespace EvteRo.Components
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_Lookup;
         private System.Windows.Forms.Panel panel_RtfTranslations;
         private System.Windows.Forms.Timer timer_ImageDlgDelay;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_LookupInDictinoary;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_LookupInDictionary;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_CopyToClipboard;
 
 		protected override void Dispose(bool disposing)
@@ -896,7 +896,7 @@ namespace EvteRo.Components
             this.contextMenuStripTranslate2 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItem_CopyToClipboard = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_Lookup = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem_LookupInDictinoary = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_LookupInDictionary = new System.Windows.Forms.ToolStripMenuItem();
             this.panel_RtfTranslations = new System.Windows.Forms.Panel();
             this.timer_ImageDlgDelay = new System.Windows.Forms.Timer(this.components);
             this.panel_RtfWord.SuspendLayout();
@@ -940,7 +940,7 @@ namespace EvteRo.Components
             this.contextMenuStripTranslate2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem_CopyToClipboard,
             this.toolStripMenuItem_Lookup,
-            this.toolStripMenuItem_LookupInDictinoary});
+            this.toolStripMenuItem_LookupInDictionary});
             this.contextMenuStripTranslate2.Name = "contextMenuStripTranslate";
             this.contextMenuStripTranslate2.Size = new System.Drawing.Size(190, 70);
             // 
@@ -958,11 +958,11 @@ namespace EvteRo.Components
             this.toolStripMenuItem_Lookup.Text = "---Lookup";
             this.toolStripMenuItem_Lookup.Click += new System.EventHandler(this.toolStripMenuItemTranslate_Click);
             // 
-            // toolStripMenuItem_LookupInDictinoary
+            // toolStripMenuItem_LookupInDictionary
             // 
-            this.toolStripMenuItem_LookupInDictinoary.Name = "toolStripMenuItem_LookupInDictinoary";
-            this.toolStripMenuItem_LookupInDictinoary.Size = new System.Drawing.Size(189, 22);
-            this.toolStripMenuItem_LookupInDictinoary.Text = "---LookupInDictionary";
+            this.toolStripMenuItem_LookupInDictionary.Name = "toolStripMenuItem_LookupInDictionary";
+            this.toolStripMenuItem_LookupInDictionary.Size = new System.Drawing.Size(189, 22);
+            this.toolStripMenuItem_LookupInDictionary.Text = "---LookupInDictionary";
             // 
             // panel_RtfTranslations
             // 
