@@ -671,7 +671,7 @@ namespace EvteRo.Components
         }
 
         /// <summary>
-        /// Basic common logic that does the right click menu for the three datbox thingies
+        /// Basic common logic that does the right click menu for the three kinds of rich text box (word, translation and image caption)
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
