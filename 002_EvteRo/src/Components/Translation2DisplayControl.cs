@@ -547,7 +547,7 @@ namespace EvteRo.Components
         }
 
 
-        private void TranslationDisplayControl_Resize(object sender, EventArgs e)
+        private void Translation2DisplayControl_Resize(object sender, EventArgs e)
         {
         }
 
@@ -989,7 +989,7 @@ namespace EvteRo.Components
             this.MinimumSize = new System.Drawing.Size(200, 40);
             this.Name = "Translation2DisplayControl";
             this.Size = new System.Drawing.Size(500, 150);
-            this.Resize += new System.EventHandler(this.TranslationDisplayControl_Resize);
+            this.Resize += new System.EventHandler(this.Translation2DisplayControl_Resize);
             this.panel_RtfWord.ResumeLayout(false);
             this.contextMenuStripTranslate2.ResumeLayout(false);
             this.ResumeLayout(false);
