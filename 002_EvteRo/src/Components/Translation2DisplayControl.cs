@@ -99,7 +99,7 @@ namespace EvteRo.Components
         /// The scroll message and its line-up and line-down codes, sent to the containing panel by
         /// HandleMouseWheel.
         /// </summary>
-        private const int WM_SCROLL = 0x115; // 277
+        private const int WM_VSCROLL = 0x115; // 277
         private const int SB_LINEUP = 0x0;
         private const int SB_LINEDOWN = 0x1;
 
@@ -134,7 +134,7 @@ namespace EvteRo.Components
                 {
                     // Each message scrolls the containing panel by one line, not the rich text box
                     // under the pointer, so the whole list of translations moves together.
-                    SendMessage(_containingPanel.Handle, WM_SCROLL, (UIntPtr)SB_LINEUP, (IntPtr)0);
+                    SendMessage(_containingPanel.Handle, WM_VSCROLL, (UIntPtr)SB_LINEUP, (IntPtr)0);
                 }
             }
             else if (numScroll < 0)
@@ -142,7 +142,7 @@ namespace EvteRo.Components
                 numScroll = Math.Abs(numScroll);
                 for (int i = 0; i < numScroll; i++)
                 {
-                    SendMessage(_containingPanel.Handle, WM_SCROLL, (UIntPtr)SB_LINEDOWN, (IntPtr)0);
+                    SendMessage(_containingPanel.Handle, WM_VSCROLL, (UIntPtr)SB_LINEDOWN, (IntPtr)0);
                 }
             }
         }
