@@ -84,7 +84,7 @@ namespace EvteRo.Components
 
 		public InputBox() : base()
 		{
-            SelectionStartIndex = 0;//indexes for selectin..
+            SelectionStartIndex = 0;//indexes for selection..
             SelectionStopIndex = 0;
 
 			this.AllowDrop = true;
@@ -153,7 +153,7 @@ namespace EvteRo.Components
 				}
 			}
 
-			int ix_EndSpace = -1;// indexx atw which we don't have mmore spaces
+			int ix_EndSpace = -1;// index of the space, or closing quote, that ends the word
 			if( quoted == false )
 			{
 				ix_EndSpace = Text.IndexOf( ' ', ix_Space );
