@@ -296,7 +296,7 @@ namespace EvteRo.Components
        		
         protected override void OnKeyDown(KeyEventArgs e)
 		{
-			if( e.KeyValue == 13)
+			if( e.KeyValue == (int)Keys.Return)
 			{
 				// Enter (key value 13) is swallowed so the box stays one line.
 				e.Handled = true;
