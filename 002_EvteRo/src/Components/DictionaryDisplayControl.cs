@@ -395,10 +395,7 @@ namespace EvteRo.Components
 			RichTextBox rtb = new RichTextBox();
 
 			rtb.Text = "$$$TEXT$$$";
-			string rtb_rtfstr, new_rtfstr;
-			rtb_rtfstr = rtb.Rtf;
-			new_rtfstr = rtb_rtfstr.Replace("$$$TEXT$$$", rtfStr);
-			rtb.Rtf = new_rtfstr;
+			rtb.Rtf = rtb.Rtf.Replace("$$$TEXT$$$", rtfStr);
 			return rtb.Text;
 		}
 
