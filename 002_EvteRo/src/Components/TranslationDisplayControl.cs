@@ -384,9 +384,8 @@ namespace EvteRo.Components
         {
             if (TranslateClickEvent!=null)
             {
-                string s = richTextBox_translation.SelectedText;
                 // The selection may be empty; it is passed on unchanged and untrimmed.
-                TranslateClickEvent(s);
+                TranslateClickEvent(richTextBox_translation.SelectedText);
             }
         }
 
@@ -407,8 +406,7 @@ namespace EvteRo.Components
         {
             if (TranslateClickEvent != null)
             {
-                string s = richTextBox_Word.SelectedText;
-                TranslateClickEvent(s);
+                TranslateClickEvent(richTextBox_Word.SelectedText);
             }
         }
 
