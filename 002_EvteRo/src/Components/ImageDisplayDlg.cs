@@ -40,8 +40,7 @@ namespace EvteRo.Components
 
       private void SetTexts()
       {
-         TextManager texts = TextManager.GetInstance();
-         Text = texts.GetText("TXT_TRANS2CTRL_IMAGE_DLG_CAP");
+         Text = TextManager.GetInstance().GetText("TXT_TRANS2CTRL_IMAGE_DLG_CAP");
       }
 
       // Private Methods (4) 
