@@ -84,7 +84,7 @@ namespace EvteRo.Components
 
 		public InputBox() : base()
 		{
-            SelectionStartIndex = 0;//indexes for selectin..
+            SelectionStartIndex = 0;//indexes for selection..
             SelectionStopIndex = 0;
 
 			this.AllowDrop = true;
@@ -153,7 +153,7 @@ namespace EvteRo.Components
 				}
 			}
 
-			int ix_EndSpace = -1;// indexx atw which we don't have mmore spaces
+			int ix_EndSpace = -1;// index of the space, or closing quote, that ends the word
 			if( quoted == false )
 			{
 				ix_EndSpace = Text.IndexOf( ' ', ix_Space );
@@ -296,7 +296,7 @@ namespace EvteRo.Components
        		
         protected override void OnKeyDown(KeyEventArgs e)
 		{
-			if( e.KeyValue == 13)
+			if( e.KeyValue == (int)Keys.Return)
 			{
 				// Enter (key value 13) is swallowed so the box stays one line.
 				e.Handled = true;

@@ -99,7 +99,7 @@ namespace EvteRo.Components
         /// The scroll message and its line-up and line-down codes, sent to the containing panel by
         /// HandleMouseWheel.
         /// </summary>
-        private const int WM_SCROLL = 0x115; // 277
+        private const int WM_VSCROLL = 0x115; // 277
         private const int SB_LINEUP = 0x0;
         private const int SB_LINEDOWN = 0x1;
 
@@ -134,7 +134,7 @@ namespace EvteRo.Components
                 {
                     // Each message scrolls the containing panel by one line, not the rich text box
                     // under the pointer, so the whole list of translations moves together.
-                    SendMessage(_containingPanel.Handle, WM_SCROLL, (UIntPtr)SB_LINEUP, (IntPtr)0);
+                    SendMessage(_containingPanel.Handle, WM_VSCROLL, (UIntPtr)SB_LINEUP, (IntPtr)0);
                 }
             }
             else if (numScroll < 0)
@@ -142,7 +142,7 @@ namespace EvteRo.Components
                 numScroll = Math.Abs(numScroll);
                 for (int i = 0; i < numScroll; i++)
                 {
-                    SendMessage(_containingPanel.Handle, WM_SCROLL, (UIntPtr)SB_LINEDOWN, (IntPtr)0);
+                    SendMessage(_containingPanel.Handle, WM_VSCROLL, (UIntPtr)SB_LINEDOWN, (IntPtr)0);
                 }
             }
         }
@@ -294,7 +294,7 @@ namespace EvteRo.Components
                             // reverse order of image panel additions so that the order displays correctly
                             for(int i = translation2_RtfTranslationItem.ImgInfoList.Count - 1; i >= 0; i--)
                             {
-                                Translation2.RtfTranslationImageInfo rtfti = (Translation2.RtfTranslationImageInfo)translation2_RtfTranslationItem.ImgInfoList[i];
+                                Translation2.RtfTranslationImageInfo rtfti = translation2_RtfTranslationItem.ImgInfoList[i];
 
                                 if (rtfti.RtfCaption != null && rtfti.RtfCaption.Length > 0)
                                 {
@@ -474,17 +474,17 @@ namespace EvteRo.Components
                 else if (c is LocalPictureBox)
                 {
                     //Hack fix because LocalPictureBox isn't returning its current height and width correctly
-                    LocalPictureBox piccyTemp = c as LocalPictureBox;
-                    int hackedHeight = this.thumbImgHeight;
-                    int hackedWidth = 100;
-                    if (piccyTemp.Image != null && piccyTemp.Image.Width > 0)
+                    LocalPictureBox pictureBox = c as LocalPictureBox;
+                    int thumbHeight = this.thumbImgHeight;
+                    int thumbWidth = 100;
+                    if (pictureBox.Image != null && pictureBox.Image.Width > 0)
                     {
                         // Scaled before dividing, so the aspect is kept: a 300×200 image gives
                         // 100 × 300 / 200 = 150, and a 50×200 image gives 25.
-                        hackedWidth = hackedHeight * piccyTemp.Image.Width / piccyTemp.Image.Height;
+                        thumbWidth = thumbHeight * pictureBox.Image.Width / pictureBox.Image.Height;
                     }
-                    piccyTemp.Size = new Size(hackedWidth, hackedHeight);
-                    tmpheight += hackedHeight;
+                    pictureBox.Size = new Size(thumbWidth, thumbHeight);
+                    tmpheight += thumbHeight;
                 }
                 else
                 {
@@ -547,7 +547,7 @@ namespace EvteRo.Components
         }
 
 
-        private void TranslationDisplayControl_Resize(object sender, EventArgs e)
+        private void Translation2DisplayControl_Resize(object sender, EventArgs e)
         {
         }
 
@@ -671,7 +671,7 @@ namespace EvteRo.Components
         }
 
         /// <summary>
-        /// Basic common logic that does the right click menu for the three datbox thingies
+        /// Basic common logic that does the right click menu for the three kinds of rich text box (word, translation and image caption)
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -692,11 +692,11 @@ namespace EvteRo.Components
             // The dictionary submenu is rebuilt on every right-click from the dictionaries with a
             // valid license, in the order returned. The texts come from TextManager each time,
             // replacing the designer's "---" placeholders.
-            this.toolStripMenuItem_LookupInDictinoary.DropDownItems.Clear();
+            this.toolStripMenuItem_LookupInDictionary.DropDownItems.Clear();
             TextManager tmgr = TextManager.GetInstance();
             this.toolStripMenuItem_CopyToClipboard.Text = tmgr.GetText("TXT_TRANS2CTRL_LOOKUP_MNU_COPYTOCLIPBOARD");
             this.toolStripMenuItem_Lookup.Text = tmgr.GetText("TXT_TRANS2CTRL_LOOKUP_MNU_LOOKUP");
-            this.toolStripMenuItem_LookupInDictinoary.Text = tmgr.GetText("TXT_TRANS2CTRL_LOOKUP_MNU_LOOKUP_INDICTIONARY");
+            this.toolStripMenuItem_LookupInDictionary.Text = tmgr.GetText("TXT_TRANS2CTRL_LOOKUP_MNU_LOOKUP_INDICTIONARY");
 
             // Looking up in another dictionary is offered only when there is a non-empty
             // selection; copy and lookup fall back to the whole text.
@@ -709,15 +709,14 @@ namespace EvteRo.Components
                 {
                     EvteRoObj tmpDictObj = curDictObjList[n];
                     String tmpDictName = tmpDictObj.GetName();
-                    LocalToolStripMenuItem tmpLoctsmi = new LocalToolStripMenuItem(tmpDictObj, new EventHandler(this.ToolStripMenuItem_Click));
-                    stripItemItems[n] = tmpLoctsmi;
+                    stripItemItems[n] = new LocalToolStripMenuItem(tmpDictObj, new EventHandler(this.ToolStripMenuItem_Click));
                 }
-                this.toolStripMenuItem_LookupInDictinoary.DropDownItems.AddRange(stripItemItems);
-                this.toolStripMenuItem_LookupInDictinoary.Enabled = true;
+                this.toolStripMenuItem_LookupInDictionary.DropDownItems.AddRange(stripItemItems);
+                this.toolStripMenuItem_LookupInDictionary.Enabled = true;
             }
             else
             {
-                this.toolStripMenuItem_LookupInDictinoary.Enabled = false;
+                this.toolStripMenuItem_LookupInDictionary.Enabled = false;
             }
 
             // Remembered for the menu item handlers, which cast it to RichTextBox and clear it
@@ -824,8 +823,7 @@ namespace EvteRo.Components
                     selectedText = selectedText.Trim();
                 }
 
-                EvteRoObj dictionaryObj = localToolStripMenuItem.dictionaryObj;
-                this.translate2StrDirectHandler.Invoke(dictionaryObj, selectedText);
+                this.translate2StrDirectHandler.Invoke(localToolStripMenuItem.dictionaryObj, selectedText);
             }
             activeComponent = null;
         }
@@ -879,7 +877,7 @@ namespace EvteRo.Components
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_Lookup;
         private System.Windows.Forms.Panel panel_RtfTranslations;
         private System.Windows.Forms.Timer timer_ImageDlgDelay;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_LookupInDictinoary;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_LookupInDictionary;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_CopyToClipboard;
 
 		protected override void Dispose(bool disposing)
@@ -898,7 +896,7 @@ namespace EvteRo.Components
             this.contextMenuStripTranslate2 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItem_CopyToClipboard = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_Lookup = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem_LookupInDictinoary = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_LookupInDictionary = new System.Windows.Forms.ToolStripMenuItem();
             this.panel_RtfTranslations = new System.Windows.Forms.Panel();
             this.timer_ImageDlgDelay = new System.Windows.Forms.Timer(this.components);
             this.panel_RtfWord.SuspendLayout();
@@ -942,7 +940,7 @@ namespace EvteRo.Components
             this.contextMenuStripTranslate2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem_CopyToClipboard,
             this.toolStripMenuItem_Lookup,
-            this.toolStripMenuItem_LookupInDictinoary});
+            this.toolStripMenuItem_LookupInDictionary});
             this.contextMenuStripTranslate2.Name = "contextMenuStripTranslate";
             this.contextMenuStripTranslate2.Size = new System.Drawing.Size(190, 70);
             // 
@@ -960,11 +958,11 @@ namespace EvteRo.Components
             this.toolStripMenuItem_Lookup.Text = "---Lookup";
             this.toolStripMenuItem_Lookup.Click += new System.EventHandler(this.toolStripMenuItemTranslate_Click);
             // 
-            // toolStripMenuItem_LookupInDictinoary
+            // toolStripMenuItem_LookupInDictionary
             // 
-            this.toolStripMenuItem_LookupInDictinoary.Name = "toolStripMenuItem_LookupInDictinoary";
-            this.toolStripMenuItem_LookupInDictinoary.Size = new System.Drawing.Size(189, 22);
-            this.toolStripMenuItem_LookupInDictinoary.Text = "---LookupInDictionary";
+            this.toolStripMenuItem_LookupInDictionary.Name = "toolStripMenuItem_LookupInDictionary";
+            this.toolStripMenuItem_LookupInDictionary.Size = new System.Drawing.Size(189, 22);
+            this.toolStripMenuItem_LookupInDictionary.Text = "---LookupInDictionary";
             // 
             // panel_RtfTranslations
             // 
@@ -991,7 +989,7 @@ namespace EvteRo.Components
             this.MinimumSize = new System.Drawing.Size(200, 40);
             this.Name = "Translation2DisplayControl";
             this.Size = new System.Drawing.Size(500, 150);
-            this.Resize += new System.EventHandler(this.TranslationDisplayControl_Resize);
+            this.Resize += new System.EventHandler(this.Translation2DisplayControl_Resize);
             this.panel_RtfWord.ResumeLayout(false);
             this.contextMenuStripTranslate2.ResumeLayout(false);
             this.ResumeLayout(false);
