@@ -27,7 +27,7 @@ namespace EvteRo.GUI
         private Button button_NewFlashCard;
         private Button button_DeleteFlashCard;
         private ListBox listBox_FlashCards;
-        private GroupBox groupBox_FlashCradStacks;
+        private GroupBox groupBox_FlashCardStacks;
         private Button button_NewStack;
         private Button button_DeleteStack;
         private TextBox textBox_Back;
@@ -86,7 +86,7 @@ namespace EvteRo.GUI
             this.button_NewFlashCard = new Button();
             this.button_DeleteFlashCard = new Button();
             this.listBox_FlashCards = new ListBox();
-            this.groupBox_FlashCradStacks = new GroupBox();
+            this.groupBox_FlashCardStacks = new GroupBox();
             this.button_ResetStack = new Button();
             this.button_DeleteStack = new Button();
             this.button_NewStack = new Button();
@@ -95,7 +95,7 @@ namespace EvteRo.GUI
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_Back)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_Front)).BeginInit();
             this.groupBox_FlashCards.SuspendLayout();
-            this.groupBox_FlashCradStacks.SuspendLayout();
+            this.groupBox_FlashCardStacks.SuspendLayout();
             this.SuspendLayout();
             // 
             // button_Done
@@ -139,7 +139,7 @@ namespace EvteRo.GUI
             this.panel_Back.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.panel_Back.Controls.Add(this.groupBox_FlashCard);
             this.panel_Back.Controls.Add(this.groupBox_FlashCards);
-            this.panel_Back.Controls.Add(this.groupBox_FlashCradStacks);
+            this.panel_Back.Controls.Add(this.groupBox_FlashCardStacks);
             this.panel_Back.Location = new Point(3, 3);
             this.panel_Back.Name = "panel_Back";
             this.panel_Back.Size = new Size(786, 428);
@@ -370,20 +370,20 @@ namespace EvteRo.GUI
             this.listBox_FlashCards.SelectedIndexChanged += new EventHandler(this.listBox_FlashCards_SelectedIndexChanged);
             this.listBox_FlashCards.Click += new EventHandler(this.listBox_FlashCards_Click);
             // 
-            // groupBox_FlashCradStacks
+            // groupBox_FlashCardStacks
             // 
-            this.groupBox_FlashCradStacks.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
-            this.groupBox_FlashCradStacks.Controls.Add(this.button_ResetStack);
-            this.groupBox_FlashCradStacks.Controls.Add(this.button_DeleteStack);
-            this.groupBox_FlashCradStacks.Controls.Add(this.button_NewStack);
-            this.groupBox_FlashCradStacks.Controls.Add(this.listBox_FlashCardStacks);
-            this.groupBox_FlashCradStacks.Controls.Add(this.button_Properties);
-            this.groupBox_FlashCradStacks.Location = new Point(7, 7);
-            this.groupBox_FlashCradStacks.Name = "groupBox_FlashCradStacks";
-            this.groupBox_FlashCradStacks.Size = new Size(248, 414);
-            this.groupBox_FlashCradStacks.TabIndex = 0;
-            this.groupBox_FlashCradStacks.TabStop = false;
-            this.groupBox_FlashCradStacks.Text = "---Flash card stacks";
+            this.groupBox_FlashCardStacks.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
+            this.groupBox_FlashCardStacks.Controls.Add(this.button_ResetStack);
+            this.groupBox_FlashCardStacks.Controls.Add(this.button_DeleteStack);
+            this.groupBox_FlashCardStacks.Controls.Add(this.button_NewStack);
+            this.groupBox_FlashCardStacks.Controls.Add(this.listBox_FlashCardStacks);
+            this.groupBox_FlashCardStacks.Controls.Add(this.button_Properties);
+            this.groupBox_FlashCardStacks.Location = new Point(7, 7);
+            this.groupBox_FlashCardStacks.Name = "groupBox_FlashCardStacks";
+            this.groupBox_FlashCardStacks.Size = new Size(248, 414);
+            this.groupBox_FlashCardStacks.TabIndex = 0;
+            this.groupBox_FlashCardStacks.TabStop = false;
+            this.groupBox_FlashCardStacks.Text = "---Flash card stacks";
             // 
             // button_ResetStack
             // 
@@ -449,7 +449,7 @@ namespace EvteRo.GUI
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_Back)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_Front)).EndInit();
             this.groupBox_FlashCards.ResumeLayout(false);
-            this.groupBox_FlashCradStacks.ResumeLayout(false);
+            this.groupBox_FlashCardStacks.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
@@ -483,7 +483,7 @@ namespace EvteRo.GUI
         {
             var mngr = TextManager.GetInstance();
             Text = mngr.GetText("TXT_FCADM_CAPTION");
-            groupBox_FlashCradStacks.Text = mngr.GetText("TXT_FCADM_GB_FCSTACKS");
+            groupBox_FlashCardStacks.Text = mngr.GetText("TXT_FCADM_GB_FCSTACKS");
             button_NewStack.Text = mngr.GetText("TXT_FCADM_BTN_NEWSTACK");
             button_DeleteStack.Text = mngr.GetText("TXT_FCADM_BTN_DELSTACK");
             button_Properties.Text = mngr.GetText("TXT_FCADM_BTN_PROPSTACK");
