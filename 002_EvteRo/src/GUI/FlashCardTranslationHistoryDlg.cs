@@ -100,8 +100,7 @@ namespace EvteRo.GUI
                         string tword = FormatTranslationStr(translation.Word);
                         foreach (string tstr in translation.Translations)
                         {
-                            string ttstr = FormatTranslationStr(tstr);
-                            dataGridView_Translations.Rows.Add(tword, ttstr);
+                            dataGridView_Translations.Rows.Add(tword, FormatTranslationStr(tstr));
                         }
                     }
                 }
