@@ -111,8 +111,7 @@ namespace EvteRo.FlashCardNS
 		public List<FlashCardStack> GetAllActiveFlashCardStacks()
 		{
 			Predicate<FlashCardStack> practicePredicate = IsAvalibleInPracticeMode;
-			List<FlashCardStack> activeStacks = this.flashCardStacks.FindAll(practicePredicate);
-			return activeStacks;
+			return this.flashCardStacks.FindAll(practicePredicate);
 		}
 
 		/// <summary>
