@@ -431,20 +431,20 @@ namespace EvteRo.GUI.FlashCardLearn
         {
             if (null != inStack)
             {
-                int procentage = inStack.GetTotalProcetage();
-                this.label_StackScore.Text = Convert.ToString(procentage) + " %";
+                int percentage = inStack.GetTotalProcetage();
+                this.label_StackScore.Text = Convert.ToString(percentage) + " %";
                 // ProgressBar.Value throws outside Minimum..Maximum (0..100 by default), so
                 // GetTotalProcetage must stay in that range.
-                this.progressBar_StackPercentage.Value = procentage;
+                this.progressBar_StackPercentage.Value = percentage;
             }
         }
 
         private void SetScoreInfo()
         {
             // currentStack must be non-null; StartGame calls this only under its null check.
-            int procentage = currentStack.GetTotalProcetage();
-            this.label_StackScore.Text = Convert.ToString(procentage) + " %";
-            this.progressBar_StackPercentage.Value = procentage;
+            int percentage = currentStack.GetTotalProcetage();
+            this.label_StackScore.Text = Convert.ToString(percentage) + " %";
+            this.progressBar_StackPercentage.Value = percentage;
 
         }
 
