@@ -266,7 +266,7 @@ namespace EvteRo.GUI.FlashCardLearn
 
             // Levels 0 and 1 are counted together here, so a card left in either sends the game
             // back to multiple choice.
-            int noOfLevel0 = level0s.Count + level1s.Count ;
+            int noOfLevel0And1 = level0s.Count + level1s.Count ;
             int noOfLevel2 = level2s.Count;
             int noOfLevel3 = level3s.Count;
             int noOfLevel4 = level4s.Count;
@@ -274,7 +274,7 @@ namespace EvteRo.GUI.FlashCardLearn
             // Example: with 2/1/3 cards at levels 2/3/4 and none below level 2, spelling starts.
             if (noOfLevel4 >= noOfLevel2 && (noOfLevel3 != 0 || noOfLevel2 == 0))
             {
-                if (noOfLevel0 == 0)
+                if (noOfLevel0And1 == 0)
                 {
                     StartSpellingMode();
                 }
