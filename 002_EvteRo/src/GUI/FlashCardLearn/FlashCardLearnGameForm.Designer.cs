@@ -356,7 +356,7 @@ namespace EvteRo.GUI.FlashCardLearn
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "---Learn";
-            this.Load += new System.EventHandler(this.FlashCardLearnForm_Load);
+            this.Load += new System.EventHandler(this.FlashCardLearnGameForm_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FlashCardLearnGameForm_FormClosing);
             this.panel_Back.ResumeLayout(false);
             this.panel_BackLevel.ResumeLayout(false);

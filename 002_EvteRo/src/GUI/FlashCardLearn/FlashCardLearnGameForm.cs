@@ -352,7 +352,7 @@ namespace EvteRo.GUI.FlashCardLearn
             this.DialogResult = DialogResult.OK;
         }
 
-        private void FlashCardLearnForm_Load(object sender, EventArgs e)
+        private void FlashCardLearnGameForm_Load(object sender, EventArgs e)
         {
             // The last played stack and reverse mode come from the app settings and override what
             // the constructor put on the checkbox.
