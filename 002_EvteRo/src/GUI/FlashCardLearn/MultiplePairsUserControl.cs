@@ -268,14 +268,14 @@ namespace EvteRo.GUI.FlashCardLearn
                         fromBack = true;
                     }
                 }
-                Components.FlashCardDisplayControl newSelCard = null;
+                Components.FlashCardDisplayControl otherSelCard = null;
                 if (fromFront)
                 {
                     foreach (Components.FlashCardDisplayControl ctrl in panel_Back.Controls)
                     {
                         if (ctrl.IsSelected())
                         {
-                            newSelCard = ctrl;
+                            otherSelCard = ctrl;
                             break;
                         }
                     }
@@ -286,14 +286,14 @@ namespace EvteRo.GUI.FlashCardLearn
                     {
                         if (ctrl.IsSelected())
                         {
-                            newSelCard = ctrl;
+                            otherSelCard = ctrl;
                             break;
                         }
                     }
                 }
-                if (newSelCard != null && srcCtrl != null)
+                if (otherSelCard != null && srcCtrl != null)
                 {
-                    FlashCardNS.FlashCard card1 = newSelCard.GetFlashCard();
+                    FlashCardNS.FlashCard card1 = otherSelCard.GetFlashCard();
                     // The pair is correct only when both controls return the same FlashCard.
                     if (card1 == srcCtrl.GetFlashCard())
                     {
@@ -304,20 +304,20 @@ namespace EvteRo.GUI.FlashCardLearn
                         {
                             card1.Score += 10;
                         }
-                        newSelCard.SetDisplayMode(Components.FlashCardDisplayControl.CardDisplayMode.Correct);
+                        otherSelCard.SetDisplayMode(Components.FlashCardDisplayControl.CardDisplayMode.Correct);
                         srcCtrl.SetDisplayMode(Components.FlashCardDisplayControl.CardDisplayMode.Correct);
 
                         // selCard1 must be the front-panel control and selCard2 the back-panel
                         // one. The tick removes them from those panels in that order.
                         if (fromBack)
                         {
-                            this.selCard1 = newSelCard;
+                            this.selCard1 = otherSelCard;
                             this.selCard2 = srcCtrl;
                         }
                         else
                         {
                             this.selCard1 = srcCtrl;
-                            this.selCard2 = newSelCard;
+                            this.selCard2 = otherSelCard;
                         }
                         // Clicks are ignored until the timer tick, so the selCard fields stay as
                         // set.
@@ -331,12 +331,12 @@ namespace EvteRo.GUI.FlashCardLearn
                         {
                             card1.Score -= 5;
                         }
-                        newSelCard.SetDisplayMode(Components.FlashCardDisplayControl.CardDisplayMode.Incorrect);
+                        otherSelCard.SetDisplayMode(Components.FlashCardDisplayControl.CardDisplayMode.Incorrect);
                         srcCtrl.SetDisplayMode(Components.FlashCardDisplayControl.CardDisplayMode.Incorrect);
                         // selCard1 is the earlier pick from the other panel. The incorrect-pair
                         // tick restores it to Selected so the learner can try again, and resets
                         // the new pick to Normal.
-                        this.selCard1 = newSelCard;
+                        this.selCard1 = otherSelCard;
                         this.selCard2 = srcCtrl;
                         blockInput = true;
                         this.timer_IncorrectPair.Start();
