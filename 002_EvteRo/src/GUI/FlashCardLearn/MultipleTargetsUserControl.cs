@@ -181,7 +181,7 @@ namespace EvteRo.GUI.FlashCardLearn
 
                   // Compared by reference: the right answer is the very card object shown as the
                   // source.
-                  if ((object)sCard == (object)nCard)
+                  if (sCard == nCard)
                   {
                       // Scores move only while a level-2 card is in [25, 50). For example, 45 + 10
                       // gives 55 and 25 - 5 gives 20, and either result leaves the range, so that
