@@ -122,8 +122,7 @@ namespace EvteRo.GUI.FlashCardLearn
         // get random flashcards
         IList<FlashCard> flashCardList = FlashCardManager.GetRandomOrderFlashCardList(currentStack);
         // truncate in the end get the target cards that should be displayed
-        int removeFromInd = noOfTargets;
-        for (int index = flashCardList.Count - 1; index >= removeFromInd; index--)
+        for (int index = flashCardList.Count - 1; index >= noOfTargets; index--)
           flashCardList.RemoveAt(index);
         // adding the sourcecard in the random cardlist dont remove the cards
         // but do insert the card on a random place in the list
