@@ -274,8 +274,7 @@ namespace EvteRo.GUI.FlashCardLearn
                             if (expectedCharLower == currentCharLower)
                             {
                                 //Display
-                                string oldStr = textBox_AnswerDisplay.Text;
-                                char[] chars = oldStr.ToCharArray();
+                                char[] chars = textBox_AnswerDisplay.Text.ToCharArray();
                                 // currentCharIndex advances only on a right key, so after a wrong
                                 // key the same star must be typed again.
                                 chars[currentCharIndex] = expectedChar;
