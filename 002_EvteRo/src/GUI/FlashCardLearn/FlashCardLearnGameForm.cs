@@ -266,7 +266,7 @@ namespace EvteRo.GUI.FlashCardLearn
 
             // Levels 0 and 1 are counted together here, so a card left in either sends the game
             // back to multiple choice.
-            int noOfLevel0 = level0s.Count + level1s.Count ;
+            int noOfLevel0And1 = level0s.Count + level1s.Count ;
             int noOfLevel2 = level2s.Count;
             int noOfLevel3 = level3s.Count;
             int noOfLevel4 = level4s.Count;
@@ -274,7 +274,7 @@ namespace EvteRo.GUI.FlashCardLearn
             // Example: with 2/1/3 cards at levels 2/3/4 and none below level 2, spelling starts.
             if (noOfLevel4 >= noOfLevel2 && (noOfLevel3 != 0 || noOfLevel2 == 0))
             {
-                if (noOfLevel0 == 0)
+                if (noOfLevel0And1 == 0)
                 {
                     StartSpellingMode();
                 }
@@ -352,7 +352,7 @@ namespace EvteRo.GUI.FlashCardLearn
             this.DialogResult = DialogResult.OK;
         }
 
-        private void FlashCardLearnForm_Load(object sender, EventArgs e)
+        private void FlashCardLearnGameForm_Load(object sender, EventArgs e)
         {
             // The last played stack and reverse mode come from the app settings and override what
             // the constructor put on the checkbox.
@@ -431,20 +431,20 @@ namespace EvteRo.GUI.FlashCardLearn
         {
             if (null != inStack)
             {
-                int procentage = inStack.GetTotalProcetage();
-                this.label_StackScore.Text = Convert.ToString(procentage) + " %";
+                int percentage = inStack.GetTotalProcetage();
+                this.label_StackScore.Text = Convert.ToString(percentage) + " %";
                 // ProgressBar.Value throws outside Minimum..Maximum (0..100 by default), so
                 // GetTotalProcetage must stay in that range.
-                this.progressBar_StackPercentage.Value = procentage;
+                this.progressBar_StackPercentage.Value = percentage;
             }
         }
 
         private void SetScoreInfo()
         {
             // currentStack must be non-null; StartGame calls this only under its null check.
-            int procentage = currentStack.GetTotalProcetage();
-            this.label_StackScore.Text = Convert.ToString(procentage) + " %";
-            this.progressBar_StackPercentage.Value = procentage;
+            int percentage = currentStack.GetTotalProcetage();
+            this.label_StackScore.Text = Convert.ToString(percentage) + " %";
+            this.progressBar_StackPercentage.Value = percentage;
 
         }
 

@@ -122,8 +122,7 @@ namespace EvteRo.GUI.FlashCardLearn
         // get random flashcards
         IList<FlashCard> flashCardList = FlashCardManager.GetRandomOrderFlashCardList(currentStack);
         // truncate in the end get the target cards that should be displayed
-        int removeFromInd = noOfTargets;
-        for (int index = flashCardList.Count - 1; index >= removeFromInd; index--)
+        for (int index = flashCardList.Count - 1; index >= noOfTargets; index--)
           flashCardList.RemoveAt(index);
         // adding the sourcecard in the random cardlist dont remove the cards
         // but do insert the card on a random place in the list
@@ -181,7 +180,7 @@ namespace EvteRo.GUI.FlashCardLearn
 
                   // Compared by reference: the right answer is the very card object shown as the
                   // source.
-                  if ((object)sCard == (object)nCard)
+                  if (sCard == nCard)
                   {
                       // Scores move only while a level-2 card is in [25, 50). For example, 45 + 10
                       // gives 55 and 25 - 5 gives 20, and either result leaves the range, so that
