@@ -57,7 +57,7 @@ namespace EvteRo.GUI.InstallDictionaryWiz {
             InstallDictionaryListObj choice = listBox_Dictionaries.SelectedItem as InstallDictionaryListObj;
             if (choice == null) {
                 TextManager tMan = TextManager.GetInstance();
-                MessageBox.Show((IWin32Window)this, tMan.GetText("TXT_DICTINST_WIZ1_NO_CHOICE"),
+                MessageBox.Show(this, tMan.GetText("TXT_DICTINST_WIZ1_NO_CHOICE"),
                     tMan.GetText("TXT_DICTINST_WIZ1_NO_CHOICE_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 return;
             }

@@ -194,7 +194,7 @@ namespace EvteRo.GUI.InstallDictionaryWiz {
             // through the Cancel button so that cancelPressed and DialogResult.Cancel are set the
             // same way as a normal cancel; the changed result then ends the loop.
             while ((!QuanoRexInfo.GetInstance().IsPenConnected) && (result == DialogResult.OK)) {
-                result = MessageBox.Show((IWin32Window)this, tMan.GetText("TXT_DICTINST_WIZ3_PEN_NOT_CONNECTED"),
+                result = MessageBox.Show(this, tMan.GetText("TXT_DICTINST_WIZ3_PEN_NOT_CONNECTED"),
                     tMan.GetText("TXT_DICTINST_WIZ3_PEN_NOT_CONNECTED_CAPTION"), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 if (result == DialogResult.Cancel) {
                     button_Cancel.PerformClick();
