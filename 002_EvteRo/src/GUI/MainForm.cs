@@ -49,7 +49,7 @@ namespace EvteRo.GUI
         private const int MAX_NOTIFYICON_TEXT = 63;
 
         /// <summary>
-        /// Started at the end of Load and closed when the window closes (GUI/frmDictionary.Pen.cs).
+        /// Started at the end of Load and closed when the window closes (GUI/MainForm.Pen.cs).
         /// </summary>
         partial void PenStart();
         partial void PenClose();
