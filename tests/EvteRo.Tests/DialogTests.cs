@@ -297,7 +297,7 @@ namespace EvteRo.Tests
                 f => { Type(f, "textBox_UserName", "Tester"); Type(f, "textBox_LicenseKey", ""); Click(f, "button_OK"); },
                 Refused,
                 f => { Type(f, "textBox_LicenseKey", "12345"); Click(f, "button_OK"); },
-                f => Click(f, "button_Decinle"),
+                f => Click(f, "button_Decline"),
                 f => { Assert.IsType<DictionaryManagementEnterLicensKeyDlg2>(f); Click(f, "button_OK"); },
                 f => { Assert.IsType<DictionaryEULADlg>(f); Click(f, "button_Accept"); },
                 Refused,

@@ -28,23 +28,23 @@ namespace EvteRo.GUI
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DictionaryEULADlg));
-            this.button_Decinle = new System.Windows.Forms.Button();
+            this.button_Decline = new System.Windows.Forms.Button();
             this.button_Accept = new System.Windows.Forms.Button();
             this.richTextBox_Text = new System.Windows.Forms.RichTextBox();
             this.label_Caption = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // button_Decinle
+            // button_Decline
             // 
-            this.button_Decinle.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.button_Decinle.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.button_Decinle.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.button_Decinle.Location = new System.Drawing.Point(430, 344);
-            this.button_Decinle.Name = "button_Decinle";
-            this.button_Decinle.Size = new System.Drawing.Size(75, 23);
-            this.button_Decinle.TabIndex = 1;
-            this.button_Decinle.Text = "---Decline";
-            this.button_Decinle.UseVisualStyleBackColor = true;
+            this.button_Decline.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.button_Decline.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.button_Decline.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.button_Decline.Location = new System.Drawing.Point(430, 344);
+            this.button_Decline.Name = "button_Decline";
+            this.button_Decline.Size = new System.Drawing.Size(75, 23);
+            this.button_Decline.TabIndex = 1;
+            this.button_Decline.Text = "---Decline";
+            this.button_Decline.UseVisualStyleBackColor = true;
             // 
             // button_Accept
             // 
@@ -87,12 +87,12 @@ namespace EvteRo.GUI
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.Window;
-            this.CancelButton = this.button_Decinle;
+            this.CancelButton = this.button_Decline;
             this.ClientSize = new System.Drawing.Size(517, 379);
             this.Controls.Add(this.label_Caption);
             this.Controls.Add(this.richTextBox_Text);
             this.Controls.Add(this.button_Accept);
-            this.Controls.Add(this.button_Decinle);
+            this.Controls.Add(this.button_Decline);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "DictionaryEULADlg";
             this.ShowInTaskbar = false;
@@ -105,7 +105,7 @@ namespace EvteRo.GUI
 
         #endregion
 
-        private System.Windows.Forms.Button button_Decinle;
+        private System.Windows.Forms.Button button_Decline;
         private System.Windows.Forms.Button button_Accept;
         private System.Windows.Forms.RichTextBox richTextBox_Text;
         private System.Windows.Forms.Label label_Caption;

@@ -37,7 +37,7 @@ namespace EvteRo.GUI
             Text = txtMgr.GetText("TXT_EULA_CAPTION");
             label_Caption.Text = txtMgr.GetText("TXT_EULA_LBL_CAPTION");
             button_Accept.Text = txtMgr.GetText("TXT_EULA_BTN_ACCEPT");
-            button_Decinle.Text = txtMgr.GetText("TXT_EULA_BTN_DECLINE");
+            button_Decline.Text = txtMgr.GetText("TXT_EULA_BTN_DECLINE");
 
             if (p_license != null)
             {
