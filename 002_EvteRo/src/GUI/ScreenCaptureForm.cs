@@ -128,13 +128,13 @@ namespace EvteRo.GUI
                 this.mouseUpPoint = AdjustLocationPoint(e.Location);
 
                 // フォームのグラフィックスを作成する
-                using (var gph = this.CreateGraphics())
+                using (var graphics = this.CreateGraphics())
                 {
                     // 長方形描画用のペン
                     Pen pen = new Pen(Color.Blue, 2);
 
                     // 背景色で塗りつぶす
-                    gph.Clear(this.BackColor);
+                    graphics.Clear(this.BackColor);
 
                     // The smaller X is the left edge, so dragging in either direction works. The
                     // width is the distance between the two X values.
@@ -148,7 +148,7 @@ namespace EvteRo.GUI
                     if (this.mouseUpPoint.X != this.mouseDownPoint.X)
                     {
                         // 長方形内のデータを、新しく取り込む                      
-                        Bitmap previewCapture = new Bitmap(captureSizeX, this.penHeight, gph);
+                        Bitmap previewCapture = new Bitmap(captureSizeX, this.penHeight, graphics);
 
                         var capturePreviewSize = new Size(captureSizeX, this.penHeight);
 
@@ -164,13 +164,13 @@ namespace EvteRo.GUI
                         if (previewCapture != null)
                         {
                             // キャプチャした画像を背景として、描画する
-                            gph.DrawImage(previewCapture, captureStartX, captureStartY);
+                            graphics.DrawImage(previewCapture, captureStartX, captureStartY);
                         }
                         previewCapture.Dispose();
                     }
 
                     // その上から、長方形を描オーバーレイく
-                    gph.DrawRectangle(pen, captureStartX - 1, captureStartY - 1, captureSizeX + 2, this.penHeight + 2);
+                    graphics.DrawRectangle(pen, captureStartX - 1, captureStartY - 1, captureSizeX + 2, this.penHeight + 2);
                     pen.Dispose();
                 }
             }
@@ -198,47 +198,47 @@ namespace EvteRo.GUI
                     // 待機カーソルを表示させるクラス
                     // メソッドを出るときに、通常カーソルクラスが、スコープ外になり、通常カーソルに戻す
                     using (WaitCursor wait = new WaitCursor())
-                    using (Graphics gph = this.CreateGraphics())
+                    using (Graphics graphics = this.CreateGraphics())
                     {
                         // キャプチャ範囲の横幅
                         int captureSizeX = Math.Abs(this.mouseDownPoint.X - this.mouseUpPoint.X);
 
                         // キャプチャ領域を格納するイメージ
-                        Bitmap resultBitmaptBlackWhite = new Bitmap(captureSizeX, this.penHeight, gph);
+                        Bitmap resultBitmapBlackWhite = new Bitmap(captureSizeX, this.penHeight, graphics);
 
                         // Uses the same left-edge and top rules as the preview in MouseMove, with
                         // the final mouse position.
                         int captureStartX = this.mouseUpPoint.X < this.mouseDownPoint.X ? this.mouseUpPoint.X : this.mouseDownPoint.X;
                         int captureStartY = this.mouseDownPoint.Y;
 
-                        var captureRect = new Size(captureSizeX, this.penHeight);
+                        var captureSize = new Size(captureSizeX, this.penHeight);
 
                         // 長方形内のデータを、新しく画像に取り込む        
-                        using (Graphics sg = Graphics.FromImage(resultBitmaptBlackWhite))
+                        using (Graphics sg = Graphics.FromImage(resultBitmapBlackWhite))
                         {
                             //現在の画像を新しく作成しているイメージ上に重ね合わせる
-                            sg.CopyFromScreen(captureStartX, captureStartY, 0, 0, captureRect, CopyPixelOperation.SourceCopy);
+                            sg.CopyFromScreen(captureStartX, captureStartY, 0, 0, captureSize, CopyPixelOperation.SourceCopy);
                         }
 
                         // キャプチャした画像が空でない場合
-                        if (resultBitmaptBlackWhite != null)
+                        if (resultBitmapBlackWhite != null)
                         {
                             // キャプチャした画像を色モードに応じて変換する
 
                             // 画像の高さが128px未満の場合:128pxの幅に拡大
-                            if (resultBitmaptBlackWhite.Height < 128)
+                            if (resultBitmapBlackWhite.Height < 128)
                             {
                                 // 拡大比率
-                                float zoomRatio = (float)128 / resultBitmaptBlackWhite.Height;
+                                float zoomRatio = (float)128 / resultBitmapBlackWhite.Height;
 
                                 // サイズ
                                 Size newResultBitmapBlackWhiteSize =
-                                   new Size(Convert.ToInt32(resultBitmaptBlackWhite.Width * zoomRatio),
-                                            Convert.ToInt32(resultBitmaptBlackWhite.Height * zoomRatio));
+                                   new Size(Convert.ToInt32(resultBitmapBlackWhite.Width * zoomRatio),
+                                            Convert.ToInt32(resultBitmapBlackWhite.Height * zoomRatio));
 
                                 // コピー
-                                Bitmap rawCapture = resultBitmaptBlackWhite;
-                                resultBitmaptBlackWhite = new Bitmap(resultBitmaptBlackWhite, newResultBitmapBlackWhiteSize);
+                                Bitmap rawCapture = resultBitmapBlackWhite;
+                                resultBitmapBlackWhite = new Bitmap(resultBitmapBlackWhite, newResultBitmapBlackWhiteSize);
                                 rawCapture.Dispose();
                             }
 
@@ -247,30 +247,30 @@ namespace EvteRo.GUI
                             // aspect kept, e.g. a 200x32 strip becomes 800x128. A mode outside
                             // these four leaves the enlarged color image unchanged. A converted
                             // image replaces the one it came from, which is disposed.
-                            Bitmap colorCapture = resultBitmaptBlackWhite;
+                            Bitmap colorCapture = resultBitmapBlackWhite;
                             switch (this.colorMode)
                             {
                                 case ImageColorMode.BW1:
-                                    resultBitmaptBlackWhite = this.MakeBlacknWhite(resultBitmaptBlackWhite);
+                                    resultBitmapBlackWhite = this.MakeBlacknWhite(resultBitmapBlackWhite);
                                     break;
                                 case ImageColorMode.BW2:
-                                    resultBitmaptBlackWhite = this.MakeBlacknWhite2(resultBitmaptBlackWhite);
+                                    resultBitmapBlackWhite = this.MakeBlacknWhite2(resultBitmapBlackWhite);
                                     break;
                                 case ImageColorMode.BW3:
-                                    resultBitmaptBlackWhite = this.MakeBlacknWhite3(resultBitmaptBlackWhite);
+                                    resultBitmapBlackWhite = this.MakeBlacknWhite3(resultBitmapBlackWhite);
                                     break;
                                 case ImageColorMode.GRAYSCALE:
-                                    resultBitmaptBlackWhite = this.MakeGrayscale(resultBitmaptBlackWhite);
+                                    resultBitmapBlackWhite = this.MakeGrayscale(resultBitmapBlackWhite);
                                     break;
                             }
-                            if (resultBitmaptBlackWhite != colorCapture)
+                            if (resultBitmapBlackWhite != colorCapture)
                             {
                                 colorCapture.Dispose();
                             }
                         }
 
                         // キャプチャ画像を保存する
-                        this.capturedImage = resultBitmaptBlackWhite;
+                        this.capturedImage = resultBitmapBlackWhite;
 
                     }// using
                 }
