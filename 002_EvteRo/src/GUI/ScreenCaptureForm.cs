@@ -229,7 +229,7 @@ namespace EvteRo.GUI
                             if (resultBitmapBlackWhite.Height < 128)
                             {
                                 // 拡大比率
-                                float zoomRatio = (float)128 / resultBitmapBlackWhite.Height;
+                                float zoomRatio = 128f / resultBitmapBlackWhite.Height;
 
                                 // サイズ
                                 Size newResultBitmapBlackWhiteSize =
