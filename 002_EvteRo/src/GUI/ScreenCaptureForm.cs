@@ -251,13 +251,13 @@ namespace EvteRo.GUI
                             switch (this.colorMode)
                             {
                                 case ImageColorMode.BW1:
-                                    resultBitmapBlackWhite = this.MakeBlacknWhite(resultBitmapBlackWhite);
+                                    resultBitmapBlackWhite = this.MakeBlackAndWhite(resultBitmapBlackWhite);
                                     break;
                                 case ImageColorMode.BW2:
-                                    resultBitmapBlackWhite = this.MakeBlacknWhite2(resultBitmapBlackWhite);
+                                    resultBitmapBlackWhite = this.MakeBlackAndWhite2(resultBitmapBlackWhite);
                                     break;
                                 case ImageColorMode.BW3:
-                                    resultBitmapBlackWhite = this.MakeBlacknWhite3(resultBitmapBlackWhite);
+                                    resultBitmapBlackWhite = this.MakeBlackAndWhite3(resultBitmapBlackWhite);
                                     break;
                                 case ImageColorMode.GRAYSCALE:
                                     resultBitmapBlackWhite = this.MakeGrayscale(resultBitmapBlackWhite);
@@ -342,7 +342,7 @@ namespace EvteRo.GUI
         /// </summary>
         /// <param name="original">カラー画像</param>
         /// <returns>白黒画像</returns>
-        public Bitmap MakeBlacknWhite(Bitmap original)
+        public Bitmap MakeBlackAndWhite(Bitmap original)
         {
             // 最頻値カラーを取得する
             Dictionary<Color, int> countDictionary = new Dictionary<Color, int>();
@@ -383,7 +383,7 @@ namespace EvteRo.GUI
             }
 
             // 新しいビットマップを作って、それに元に一枚ずつ描き写します
-            Bitmap grayscale = new Bitmap(original.Width, original.Height);
+            Bitmap blackWhite = new Bitmap(original.Width, original.Height);
 
             for (int x = 0; x < original.Width; x++)
             {
@@ -396,18 +396,18 @@ namespace EvteRo.GUI
                     if (pixel == modeColor)
                     {
                         // 白
-                        grayscale.SetPixel(x, y, Color.White);
+                        blackWhite.SetPixel(x, y, Color.White);
                     }
                     else
                     {
                         // 黒
-                        grayscale.SetPixel(x, y, Color.Black);
+                        blackWhite.SetPixel(x, y, Color.Black);
                     }
 
                 }
             }
 
-            return grayscale;
+            return blackWhite;
         }
 
         /// <summary>
@@ -415,10 +415,10 @@ namespace EvteRo.GUI
         /// </summary>
         /// <param name="original">カラー画像</param>
         /// <returns>白黒画像</returns>
-        public Bitmap MakeBlacknWhite2(Bitmap original)
+        public Bitmap MakeBlackAndWhite2(Bitmap original)
         {
             // 新しいビットマップを作って、それに元に一枚ずつ描き写します
-            Bitmap grayscale = new Bitmap(original.Width, original.Height);
+            Bitmap blackWhite = new Bitmap(original.Width, original.Height);
 
             for (int x = 0; x < original.Width; x++)
             {
@@ -437,16 +437,16 @@ namespace EvteRo.GUI
                         // scaled to 0..1, and it must exceed 0.6. Pure red or yellow give exactly
                         // 0.5 and turn black, while gray (160, 160, 160) gives about 0.63 and
                         // turns white.
-                        grayscale.SetPixel(x, y, Color.White);
+                        blackWhite.SetPixel(x, y, Color.White);
                     }
                     else
                     {
-                        grayscale.SetPixel(x, y, Color.Black);
+                        blackWhite.SetPixel(x, y, Color.Black);
                     }
                 }
             }
 
-            return grayscale;
+            return blackWhite;
         }
 
         /// <summary>
@@ -454,10 +454,10 @@ namespace EvteRo.GUI
         /// </summary>
         /// <param name="original">カラー画像</param>
         /// <returns>白黒画像</returns>
-        public Bitmap MakeBlacknWhite3(Bitmap original)
+        public Bitmap MakeBlackAndWhite3(Bitmap original)
         {
             // 新しいビットマップを作って、それに元に一枚ずつ描き写します
-            Bitmap grayscale = new Bitmap(original.Width, original.Height);
+            Bitmap blackWhite = new Bitmap(original.Width, original.Height);
 
             for (int x = 0; x < original.Width; x++)
             {
@@ -478,17 +478,17 @@ namespace EvteRo.GUI
                     //白にする
                     if (brightValue > 0.5)
                     {
-                        grayscale.SetPixel(x, y, Color.White);
+                        blackWhite.SetPixel(x, y, Color.White);
                     }
                     else
                     {
-                        grayscale.SetPixel(x, y, Color.Black);
+                        blackWhite.SetPixel(x, y, Color.Black);
                     }
 
                 }
             }
 
-            return grayscale;
+            return blackWhite;
         }
 
         /// <summary>
