@@ -48,8 +48,7 @@ namespace EvteRo.GUI
             StringBuilder sb1 = new StringBuilder();
             sb1.AppendFormat("C Dictionary version: {0}", WelvaFenVer);
 
-            string[] lines = new string[aboutDlgTB.Lines.Length];
-            lines = aboutDlgTB.Lines;
+            string[] lines = aboutDlgTB.Lines;
             lines[0] = sb1.ToString();
             lines[2] = sb.ToString();
             // Lines returns a copy, so the array must be assigned back to change the box.
