@@ -42,15 +42,15 @@ namespace EvteRo.GUI
 
         private void AboutBox_Load(object sender, EventArgs e)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("C-Pen Serial Number: {0} Pen Software Version: {1}", serialNumber, versionNumber);
+            StringBuilder penLine = new StringBuilder();
+            penLine.AppendFormat("C-Pen Serial Number: {0} Pen Software Version: {1}", serialNumber, versionNumber);
 
-            StringBuilder sb1 = new StringBuilder();
-            sb1.AppendFormat("C Dictionary version: {0}", WelvaFenVer);
+            StringBuilder dictionaryLine = new StringBuilder();
+            dictionaryLine.AppendFormat("C Dictionary version: {0}", WelvaFenVer);
 
             string[] lines = aboutDlgTB.Lines;
-            lines[0] = sb1.ToString();
-            lines[2] = sb.ToString();
+            lines[0] = dictionaryLine.ToString();
+            lines[2] = penLine.ToString();
             // Lines returns a copy, so the array must be assigned back to change the box.
             aboutDlgTB.Lines = lines;
         }
