@@ -159,7 +159,7 @@ namespace EvteRo.GUI
 			{
 				// A HotKey of 0 (Keys.None) means no key was picked, so nothing is registered even
 				// when the hot key is turned on.
-				if (appSet.UseHotKey && appSet.HotKey != 0)
+				if (appSet.UseHotKey && appSet.HotKey != Keys.None)
 				{
 					appSet.RegisterHotKey(appSet.HotKeyModifiers, appSet.HotKey);
 				}
