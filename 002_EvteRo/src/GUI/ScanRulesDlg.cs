@@ -53,14 +53,12 @@ namespace EvteRo.GUI
         private void SaveCurrentList()
         {
             IList<EvteRo.Util.ScanRules.ScanRule> list = new List<EvteRo.Util.ScanRules.ScanRule>();
-            EvteRo.Util.ScanRules.ScanRule r;
 
             foreach (DataGridViewRow row in this.dataGridView_Rules.Rows)
             {
                 if (row.Cells["ColumnScanRule"].Value != null)
                 {
-                    r = (EvteRo.Util.ScanRules.ScanRule)row.Cells["ColumnScanRule"].Value;
-                    list.Add(r);
+                    list.Add((EvteRo.Util.ScanRules.ScanRule)row.Cells["ColumnScanRule"].Value);
                 }
             } // foreach
             
