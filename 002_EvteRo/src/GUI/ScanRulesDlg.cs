@@ -197,9 +197,9 @@ namespace EvteRo.GUI
                 {
                     // A row typed into the blank new row has no stored rule yet, so one is created
                     // here.
-                    EvteRo.Util.ScanRules.ScanRule r2 = new EvteRo.Util.ScanRules.ScanRule( (string)dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnSourceText"].Value, 
+                    EvteRo.Util.ScanRules.ScanRule newRule = new EvteRo.Util.ScanRules.ScanRule( (string)dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnSourceText"].Value, 
                                                                         (string)dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnNewText"].Value ?? "" );
-                    dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnScanRule"].Value = r2;
+                    dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnScanRule"].Value = newRule;
                 }
                 if (string.IsNullOrEmpty((string)dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnSourceText"].Value))
                 {
