@@ -109,7 +109,7 @@ namespace EvteRo.GUI
             inputBox.Font = new Font(inputBox.Font.FontFamily, settings.FontSize);
 
             settings.InitializeHotKey(this.Handle, HOTKEY_ID);
-            if (settings.UseHotKey && settings.HotKey != 0)
+            if (settings.UseHotKey && settings.HotKey != Keys.None)
             {
                 try
                 {
