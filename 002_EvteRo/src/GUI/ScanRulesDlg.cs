@@ -53,14 +53,12 @@ namespace EvteRo.GUI
         private void SaveCurrentList()
         {
             IList<EvteRo.Util.ScanRules.ScanRule> list = new List<EvteRo.Util.ScanRules.ScanRule>();
-            EvteRo.Util.ScanRules.ScanRule r;
 
             foreach (DataGridViewRow row in this.dataGridView_Rules.Rows)
             {
                 if (row.Cells["ColumnScanRule"].Value != null)
                 {
-                    r = (EvteRo.Util.ScanRules.ScanRule)row.Cells["ColumnScanRule"].Value;
-                    list.Add(r);
+                    list.Add((EvteRo.Util.ScanRules.ScanRule)row.Cells["ColumnScanRule"].Value);
                 }
             } // foreach
             
@@ -199,9 +197,9 @@ namespace EvteRo.GUI
                 {
                     // A row typed into the blank new row has no stored rule yet, so one is created
                     // here.
-                    EvteRo.Util.ScanRules.ScanRule r2 = new EvteRo.Util.ScanRules.ScanRule( (string)dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnSourceText"].Value, 
+                    EvteRo.Util.ScanRules.ScanRule newRule = new EvteRo.Util.ScanRules.ScanRule( (string)dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnSourceText"].Value, 
                                                                         (string)dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnNewText"].Value ?? "" );
-                    dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnScanRule"].Value = r2;
+                    dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnScanRule"].Value = newRule;
                 }
                 if (string.IsNullOrEmpty((string)dataGridView_Rules.Rows[e.RowIndex].Cells["ColumnSourceText"].Value))
                 {
