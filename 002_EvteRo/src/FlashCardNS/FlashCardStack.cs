@@ -276,7 +276,7 @@ namespace EvteRo.FlashCardNS
 		/// 
 		/// <returns>the average score proceetage for all cards</returns>
 		/// 
-		public int GetTotalProcetage()
+		public int GetTotalPercentage()
 		{
 			int iAverage = 0;
 			int iSum = 0;

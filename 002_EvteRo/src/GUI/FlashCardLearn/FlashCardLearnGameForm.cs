@@ -431,10 +431,10 @@ namespace EvteRo.GUI.FlashCardLearn
         {
             if (null != inStack)
             {
-                int percentage = inStack.GetTotalProcetage();
+                int percentage = inStack.GetTotalPercentage();
                 this.label_StackScore.Text = Convert.ToString(percentage) + " %";
                 // ProgressBar.Value throws outside Minimum..Maximum (0..100 by default), so
-                // GetTotalProcetage must stay in that range.
+                // GetTotalPercentage must stay in that range.
                 this.progressBar_StackPercentage.Value = percentage;
             }
         }
@@ -442,7 +442,7 @@ namespace EvteRo.GUI.FlashCardLearn
         private void SetScoreInfo()
         {
             // currentStack must be non-null; StartGame calls this only under its null check.
-            int percentage = currentStack.GetTotalProcetage();
+            int percentage = currentStack.GetTotalPercentage();
             this.label_StackScore.Text = Convert.ToString(percentage) + " %";
             this.progressBar_StackPercentage.Value = percentage;
 
