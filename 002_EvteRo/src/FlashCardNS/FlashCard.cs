@@ -381,7 +381,7 @@ namespace EvteRo.FlashCardNS
 		/// <summary>
 		/// Retrieves a random list of cards for the input list of cards.
 		/// </summary>
-		public static IList<FlashCard> GetRandomCardListNoDupilcatesNoWeight(IList<FlashCard> inList, int inNoOfCards)
+		public static IList<FlashCard> GetRandomCardListNoDuplicatesNoWeight(IList<FlashCard> inList, int inNoOfCards)
 		{
 			Random rand = new Random();
             IList<FlashCard> outList = new List<FlashCard>();

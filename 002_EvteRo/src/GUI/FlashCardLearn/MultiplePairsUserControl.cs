@@ -183,12 +183,12 @@ namespace EvteRo.GUI.FlashCardLearn
             if(p_practiceMode)
             {
                 level1Cards = currentStack.GetAllActiveFlashCards();
-                retList = FlashCardNS.FlashCardManager.GetRandomCardListNoDupilcatesNoWeight(
+                retList = FlashCardNS.FlashCardManager.GetRandomCardListNoDuplicatesNoWeight(
                     level1Cards, this.numberOfCardsPerGame);
             }
             else if (level1Cards.Count > this.numberOfCardsPerGame)
             {
-                retList = FlashCardNS.FlashCardManager.GetRandomCardListNoDupilcatesNoWeight(
+                retList = FlashCardNS.FlashCardManager.GetRandomCardListNoDuplicatesNoWeight(
                     level1Cards, this.numberOfCardsPerGame);
             }
             else
@@ -215,12 +215,12 @@ namespace EvteRo.GUI.FlashCardLearn
                     }
                 }
                 {
-                    IList<FlashCardNS.FlashCard> randomOtherCards = FlashCardNS.FlashCardManager.GetRandomCardListNoDupilcatesNoWeight(flatOtherCards, numCardsDif);
+                    IList<FlashCardNS.FlashCard> randomOtherCards = FlashCardNS.FlashCardManager.GetRandomCardListNoDuplicatesNoWeight(flatOtherCards, numCardsDif);
                     foreach (FlashCardNS.FlashCard card in randomOtherCards)
                     {
                         level1Cards.Add(card);
                     }
-                    retList = FlashCardNS.FlashCardManager.GetRandomCardListNoDupilcatesNoWeight(
+                    retList = FlashCardNS.FlashCardManager.GetRandomCardListNoDuplicatesNoWeight(
                         level1Cards, numberOfCardsPerGame);
                 }
             }
