@@ -363,7 +363,7 @@ namespace EvteRo.Tests
                     Find<Button>(dlg, "button_Done").PerformClick();
                 });
                 cards.ClearFlashCardStacks();
-                cards.LoadAllAvailbleFlashCardStacks();
+                cards.LoadAllAvailableFlashCardStacks();
                 FlashCard card = Assert.Single(cards.GetAllFlashCardStacks().Single(st => st.Name == name).GetAllFlashCards());
                 Assert.Equal(new[] { "cat", "katt" }, new[] { card.Front, card.Back });
             }

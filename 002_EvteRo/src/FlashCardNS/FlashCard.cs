@@ -34,7 +34,7 @@ namespace EvteRo.FlashCardNS
 		/// </summary>
 		private void Initialize()
 		{
-			LoadAllAvailbleFlashCardStacks();
+			LoadAllAvailableFlashCardStacks();
 			this.initialized = true;
 		}
 
@@ -50,7 +50,7 @@ namespace EvteRo.FlashCardNS
 		/// <summary>
 		/// This is used as a predicate to only return FlashCardStacks that are enabled for Practice Mode
 		/// </summary>
-		public static bool IsAvalibleInPracticeMode(FlashCardStack inStack)
+		public static bool IsAvailableInPracticeMode(FlashCardStack inStack)
 		{
 			return inStack.PracticeMode;
 		}
@@ -110,7 +110,7 @@ namespace EvteRo.FlashCardNS
 		/// </summary>
 		public List<FlashCardStack> GetAllActiveFlashCardStacks()
 		{
-			Predicate<FlashCardStack> practicePredicate = IsAvalibleInPracticeMode;
+			Predicate<FlashCardStack> practicePredicate = IsAvailableInPracticeMode;
 			return this.flashCardStacks.FindAll(practicePredicate);
 		}
 
@@ -133,7 +133,7 @@ namespace EvteRo.FlashCardNS
 		/// <summary>
 		/// This function will load the flashcard stacks definitions from the file system.
 		/// </summary>
-		public void LoadAllAvailbleFlashCardStacks()
+		public void LoadAllAvailableFlashCardStacks()
 		{
 			// Get the directory from the user data class
 			string directoryname = UserData.GetFlashCardStackDir();
