@@ -418,7 +418,7 @@ namespace EvteRo.GUI
         {
             WizViewMain wiz = new WizViewMain();
             wiz.ShowDialog(this);
-            if (wiz.DictionaryLicesesButtonPressed)
+            if (wiz.DictionaryLicensesButtonPressed)
             {
                 new DictionaryManagementDlg2().ShowDialog(this);
             }

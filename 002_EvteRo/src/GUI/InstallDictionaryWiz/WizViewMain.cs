@@ -10,7 +10,7 @@ namespace EvteRo.GUI.InstallDictionaryWiz
         /// Read by the caller after the dialog closes. All three buttons end with DialogResult OK,
         /// so these flags are what tell "licences" and "buy" apart.
         /// </summary>
-        public bool DictionaryLicesesButtonPressed;
+        public bool DictionaryLicensesButtonPressed;
         public bool BuyDictionaryButtonPressed;
 
         #region Constructor
@@ -67,7 +67,7 @@ namespace EvteRo.GUI.InstallDictionaryWiz
 
         private void button_LicenseManager_Click(object sender, EventArgs e)
         {
-            DictionaryLicesesButtonPressed = true;
+            DictionaryLicensesButtonPressed = true;
             DialogResult = DialogResult.OK;
             Close();
         }
