@@ -80,7 +80,7 @@ namespace EvteRo.Tests
             EvteRoManager mgr = EvteRoManager.GetInstance();
             foreach (EvteRoKey first in new[] { StubDictionaries.SwedishEnglish, StubDictionaries.EnglishSwedish })
             {
-                mgr.SetDirectoriesOrder(new List<EvteRoKey> { first });
+                mgr.SetDictionariesOrder(new List<EvteRoKey> { first });
                 List<ITranslationBase> found = mgr.GetAllDictionariesWithValidLicenseInOrder()
                     .SelectMany(d => d.TranslateWord("film", Constants.TextLanguage.EN)).ToList();
                 Assert.Equal(2, found.Count);
@@ -113,7 +113,7 @@ namespace EvteRo.Tests
         public void OrderAndActiveDictionariesSurviveSaveAndLoad()
         {
             EvteRoManager mgr = EvteRoManager.GetInstance();
-            mgr.SetDirectoriesOrder(new List<EvteRoKey> { StubDictionaries.EnglishGerman, StubDictionaries.SwedishEnglish, StubDictionaries.EnglishSwedish });
+            mgr.SetDictionariesOrder(new List<EvteRoKey> { StubDictionaries.EnglishGerman, StubDictionaries.SwedishEnglish, StubDictionaries.EnglishSwedish });
             mgr.SetActive(mgr.GetDictionary(StubDictionaries.EnglishSwedish));
             mgr.SetActive(mgr.GetDictionary(StubDictionaries.EnglishGerman));
             AppSettings.GetAppSettings().SaveSettings();
@@ -136,8 +136,8 @@ namespace EvteRo.Tests
             mgr.SetActive(mgr.GetDictionary(loadOrder[0]));
             mgr.SetActive(mgr.GetDictionary(last));
 
-            mgr.SetDirectoriesOrder(loadOrder.AsEnumerable().Reverse().ToList());
-            mgr.SetDirectoriesOrder(new List<EvteRoKey> { new EvteRoKey("no_such_dictionary"), last });
+            mgr.SetDictionariesOrder(loadOrder.AsEnumerable().Reverse().ToList());
+            mgr.SetDictionariesOrder(new List<EvteRoKey> { new EvteRoKey("no_such_dictionary"), last });
 
             Assert.Equal(new[] { last }.Concat(loadOrder.Take(loadOrder.Count - 1)), mgr.GetDictionariesOrder());
             Assert.Equal(new[] { last, loadOrder[0] }, mgr.GetAllActiveDictionaries().Select(d => d.GetKey()));

@@ -124,7 +124,7 @@ namespace EvteRo.Tests
             foreach (EvteRoKey first in new[] { StubDictionaries.SwedishEnglish, StubDictionaries.EnglishSwedish })
             {
                 EvteRoKey second = first.Equals(StubDictionaries.SwedishEnglish) ? StubDictionaries.EnglishSwedish : StubDictionaries.SwedishEnglish;
-                mgr.SetDirectoriesOrder(new List<EvteRoKey> { first });
+                mgr.SetDictionariesOrder(new List<EvteRoKey> { first });
                 mf.TranslateText("film");
                 Assert.Equal(new[] { Name(first), Name(second) }, ShownNames());
             }

@@ -10,7 +10,7 @@ namespace EvteRo.Dictionaries
 		private static readonly EvteRoManager p_instance = new EvteRoManager();
 		private static bool p_initialized = false;
 
-		// In the current order; load order until SetDirectoriesOrder is called.
+		// In the current order; load order until SetDictionariesOrder is called.
 		private List< EvteRoObj > p_dictionaries = new List< EvteRoObj >();
 		private List< EvteRoObj > p_active = new List< EvteRoObj >();
 		// In load order.
@@ -65,7 +65,7 @@ namespace EvteRo.Dictionaries
 		}
 
 		// The listed keys first, in that order; the rest after them in load order.
-		public void SetDirectoriesOrder( IList< EvteRoKey > inOrder )
+		public void SetDictionariesOrder( IList< EvteRoKey > inOrder )
 		{
 			List< EvteRoObj > ordered = new List< EvteRoObj >();
 			foreach( EvteRoKey key in inOrder )

@@ -517,7 +517,7 @@ namespace EvteRo.GUI
                 EvteRoLicenseManager2.Initalize();
                 TextManager.GetInstance().ReloadLangCache();
 
-                settings.SetDirectoriesOrder(order);
+                settings.SetDictionariesOrder(order);
                 settings.SetActiveDictionariesStr(active);
                 foreach (EvteRoObj dict in EvteRoManager.GetInstance().GetAllDictionaries())
                 {

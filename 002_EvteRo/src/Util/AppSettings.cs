@@ -494,7 +494,7 @@ namespace EvteRo.Util {
 					this.SetActiveDictionariesStr(value);
 					break;
 				case "dictionariesorder":
-					this.SetDirectoriesOrder(value);
+					this.SetDictionariesOrder(value);
 					break;
 				case "displayfontsize":
 					this.SetDisplayFontSize(value);
@@ -672,7 +672,7 @@ namespace EvteRo.Util {
          * set the directories order from a string.
          * @param value the string containing the dictionaries order
          */
-		public void SetDirectoriesOrder(String value) {
+		public void SetDictionariesOrder(String value) {
 			char[] delim = { '$' };
 			EvteRoManager dmgr = EvteRoManager.GetInstance();
 
@@ -687,7 +687,7 @@ namespace EvteRo.Util {
 							orderList.Add(new EvteRoKey(var));
 						}
 					}
-					dmgr.SetDirectoriesOrder(orderList);
+					dmgr.SetDictionariesOrder(orderList);
 				}
 			}
 		}
